@@ -1,0 +1,1035 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Threading;
+using System.IO.Ports;
+using System.IO;
+using System.Diagnostics;
+using System.Media;
+
+
+namespace SolreFen
+{
+    public partial class MainForm : Form
+    {
+        // ~~~~~~~~~~~~~~~~~~~~~~~~~~ Initialization and Coefficient Utilization ~~~~~~~~~~~~~~~~~~~~~~ 
+        private void Test_USB_Meter()
+        {
+        }
+
+        /// <summary>
+        /// Each handler is removed before it is added, so calling this more than once leaves
+        /// exactly one subscription per event. A handler that was never attached is removed without
+        /// error. Removal matches on the target object and method, so the new delegate instances
+        /// still detach the earlier ones.
+        /// </summary>
+        private void Reassign_Event_Handlers()
+        {
+            this.menuItem_Exit.Click -= new EventHandler(Exit_Program);
+            this.menuItem_aboutSyrevia.Click -= new EventHandler(this.menuItem_aboutSyrevia_Click);
+            this.trackBar_dataPoints.ValueChanged -= new EventHandler(this.trackBar3_Scroll);
+            this.trackBar_dataPoints.Scroll -= new EventHandler(this.trackBar3_Scroll);
+            this.trackBar_decimalPrecision.Scroll -= new EventHandler(this.trackBar_decimalPrecision_Scroll);
+            this.trackBar_numberRuns.Scroll -= new EventHandler(this.trackBar_numberRuns_Scroll);
+            this.trackBar_refreshSpeed.Scroll -= new EventHandler(this.trackBar1_Scroll);
+            this.comboBox_loadCellSelect.SelectedIndexChanged -= new EventHandler(this.comboBox_loadCellSelect_SelectedIndexChanged);
+            this.tabControl.SelectedIndexChanged -= new EventHandler(this.tabPage_liveReading_Click);
+            this.button_discardCoeffs.Click -= new EventHandler(this.button2_Click_1);
+            this.button_saveCoeffs.Click -= new EventHandler(this.button1_Click_1);
+            this.button_refreshPorts.Click -= new EventHandler(this.button_refreshPorts_Click);
+            this.textBox_coeffFile.TextChanged -= new EventHandler(this.textBox_coeffFile_TextChanged);
+            this.button_coeffUpdate.Click -= new EventHandler(this.button2_Click);
+            this.button_newLoadCell.Click -= new EventHandler(this.button_new_Click);
+            this.button_liveReading.Click -= new EventHandler(this.button_liveReading_Click_1);
+            this.comboBox_meterSelect.SelectedIndexChanged -= new EventHandler(this.comboBox_meterSelect_SelectedIndexChanged);
+            this.button_clearData.Click -= new EventHandler(this.button1_Click_2);
+            this.button_sendReport.Click -= new EventHandler(this.button2_Click_2);
+            this.selectAllToolStripMenuItem.Click -= new EventHandler(this.selectAllToolStripMenuItem_Click);
+            this.copyToolStripMenuItem.Click -= new EventHandler(this.copyToolStripMenuItem_Click);
+            this.recaptureSelectedPointToolStripMenuItem.Click -= new EventHandler(this.recaptureSelectedPointToolStripMenuItem_Click);
+            this.clearSelectedToolStripMenuItem.Click -= new EventHandler(this.clearSelectedToolStripMenuItem_Click);
+            this.comboBox_forceUnits.SelectedIndexChanged -= new EventHandler(this.comboBox_forceUnits_SelectedIndexChanged);
+            this.button_captureData.Click -= new EventHandler(this.button_captureData_Click);
+            this.button_holdRead.Click -= new EventHandler(this.disable_read_Click);
+            this.button_enableRead.Click -= new EventHandler(this.enable_read_Click);
+            this.button_Tare.Click -= new EventHandler(this.enable_Tare_click);
+            this.checkBox_incError.CheckedChanged -= new EventHandler(this.checkBox_incError_CheckedChanged);
+            this.button_exportData.Click -= new EventHandler(this.button_exportData_Click);
+            this.selectAllToolStripMenuItem1.Click -= new EventHandler(this.selectAllTension_Click);
+            this.copyToolStripMenuItem1.Click -= new EventHandler(this.copyTension_Click);
+            this.toolStripMenuItem1.Click -= new EventHandler(this.selectAllCompression_Click);
+            this.toolStripMenuItem2.Click -= new EventHandler(this.copyCompression_Click);
+            this.timer_readSerial.Tick -= new EventHandler(this.serial_readline_Tick);
+            this.timer_systemTime.Tick -= new EventHandler(this.timer2_Tick);
+            this.timer_flashDetectDevice.Tick -= new EventHandler(this.timer_flashDetectDevice_Tick);
+            this.Load -= new EventHandler(this.MainForm_Load);
+            this.SizeChanged -= new EventHandler(this.MainForm_SizeChanged);
+            this.menuItem_Exit.Click += new EventHandler(Exit_Program);
+            this.menuItem_aboutSyrevia.Click += new EventHandler(this.menuItem_aboutSyrevia_Click);
+            this.trackBar_dataPoints.ValueChanged += new EventHandler(this.trackBar3_Scroll);
+            this.trackBar_dataPoints.Scroll += new EventHandler(this.trackBar3_Scroll);
+            this.trackBar_decimalPrecision.Scroll += new EventHandler(this.trackBar_decimalPrecision_Scroll);
+            this.trackBar_numberRuns.Scroll += new EventHandler(this.trackBar_numberRuns_Scroll);
+            this.trackBar_refreshSpeed.Scroll += new EventHandler(this.trackBar1_Scroll);
+            this.comboBox_loadCellSelect.SelectedIndexChanged += new EventHandler(this.comboBox_loadCellSelect_SelectedIndexChanged);
+            this.tabControl.SelectedIndexChanged += new EventHandler(this.tabPage_liveReading_Click);
+            this.button_discardCoeffs.Click += new EventHandler(this.button2_Click_1);
+            this.button_discardCoeffs2.Click += new EventHandler(this.button2_Click_two);
+            this.button_saveCoeffs.Click += new EventHandler(this.button1_Click_1);
+            this.button_saveCoeffs2.Click += new EventHandler(this.button1_Click_two);
+            this.button_refreshPorts.Click += new EventHandler(this.button_refreshPorts_Click);
+            this.textBox_coeffFile.TextChanged += new EventHandler(this.textBox_coeffFile_TextChanged);
+            this.button_coeffUpdate.Click += new EventHandler(this.button2_Click);
+            this.button_coeffUpdate2.Click += new EventHandler(this.button2_Click2);
+            this.button_newLoadCell.Click += new EventHandler(this.button_new_Click);
+            this.button_newLoadCell2.Click += new EventHandler(this.button_new_Click2);
+            this.button_liveReading.Click += new EventHandler(this.button_liveReading_Click_1);
+            this.comboBox_meterSelect.SelectedIndexChanged += new EventHandler(this.comboBox_meterSelect_SelectedIndexChanged);
+            this.button_clearData.Click += new EventHandler(this.button1_Click_2);
+            this.button_sendReport.Click += new EventHandler(this.button2_Click_2);
+            this.selectAllToolStripMenuItem.Click += new EventHandler(this.selectAllToolStripMenuItem_Click);
+            this.copyToolStripMenuItem.Click += new EventHandler(this.copyToolStripMenuItem_Click);
+            this.recaptureSelectedPointToolStripMenuItem.Click += new EventHandler(this.recaptureSelectedPointToolStripMenuItem_Click);
+            this.clearSelectedToolStripMenuItem.Click += new EventHandler(this.clearSelectedToolStripMenuItem_Click);
+            this.comboBox_forceUnits.SelectedIndexChanged += new EventHandler(this.comboBox_forceUnits_SelectedIndexChanged);
+            this.button_captureData.Click += new EventHandler(this.button_captureData_Click);
+            this.button_holdRead.Click += new EventHandler(this.disable_read_Click);
+            this.button_enableRead.Click += new EventHandler(this.enable_read_Click);
+            this.button_Tare.Click += new EventHandler(this.enable_Tare_click);
+            this.checkBox_incError.CheckedChanged += new EventHandler(this.checkBox_incError_CheckedChanged);
+            this.button_exportData.Click += new EventHandler(this.button_exportData_Click);
+            this.selectAllToolStripMenuItem1.Click += new EventHandler(this.selectAllTension_Click);
+            this.copyToolStripMenuItem1.Click += new EventHandler(this.copyTension_Click);
+            this.toolStripMenuItem1.Click += new EventHandler(this.selectAllCompression_Click);
+            this.toolStripMenuItem2.Click += new EventHandler(this.copyCompression_Click);
+            this.timer_readSerial.Tick += new EventHandler(this.serial_readline_Tick);
+            this.timer_systemTime.Tick += new EventHandler(this.timer2_Tick);
+            this.timer_flashDetectDevice.Tick += new EventHandler(this.timer_flashDetectDevice_Tick);
+            this.Load += new EventHandler(this.MainForm_Load);
+            this.SizeChanged += new EventHandler(this.MainForm_SizeChanged);
+        }
+
+        private void Initialize_LoadCells(string startingCell)
+        {
+            int i;
+            String[] load_cell_array;
+            String path;
+            path = null;
+            load_cell_array = null;
+
+            //Grab your path
+            path = Directory.GetCurrentDirectory();
+
+            // The folder is created first, because GetFiles throws DirectoryNotFoundException if
+            // the directory is missing. After this, an empty folder simply produces the warning.
+            if (!Directory.Exists(path + "\\Load Cells\\Coefficient Files\\"))
+            {
+                Directory.CreateDirectory(path + "\\Load Cells\\Coefficient Files\\");
+            }
+
+            comboBox_loadCellSelect.Items.Clear();
+            // Only *.mhcoeff files are listed. Each combo entry is a file name without its folder
+            // or extension.
+            load_cell_array = Directory.GetFiles(path + "\\Load Cells\\Coefficient Files\\", "*.mhcoeff");
+            if (load_cell_array.Length == 0)
+            {
+                MessageBox.Show("No load cell coefficient files found. Please use the \"New\" button to create one.", "No Load Cells", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            else
+            {
+                // The mode and unit defaults are set only when at least one load cell exists.
+                comboBox_forceMode.SelectedIndex = 0;
+                comboBox_forceUnits.SelectedIndex = 0;
+                for (i = 0; i < load_cell_array.Length; i++)
+                {
+                    comboBox_loadCellSelect.Items.Add(Path.GetFileNameWithoutExtension(load_cell_array[i]));
+                }
+                
+                // startingCell may be a full path or a file name, because its extension is
+                // stripped either way. If the name is not in the list, the selection is left
+                // unchanged.
+                comboBox_loadCellSelect.SelectedItem = Path.GetFileNameWithoutExtension(startingCell);
+            }
+        }
+
+        private void Initialize_LoadCells2(string startingCell)
+        {
+            int i;
+            String[] load_cell_array;
+            String path;
+            path = null;
+            load_cell_array = null;
+
+            //Grab your path
+            path = Directory.GetCurrentDirectory();
+
+            // This makes the same directory guarantee for the second meter's list.
+            if (!Directory.Exists(path + "\\Load Cells\\Coefficient Files\\"))
+            {
+                Directory.CreateDirectory(path + "\\Load Cells\\Coefficient Files\\");
+            }
+
+            comboBox_loadCellSelect2.Items.Clear();
+            load_cell_array = Directory.GetFiles(path + "\\Load Cells\\Coefficient Files\\", "*.mhcoeff");
+            if (load_cell_array.Length == 0)
+            {
+                MessageBox.Show("No load cell coefficient files found. Please use the \"New\" button to create one.", "No Load Cells", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            else
+            {
+                comboBox_forceMode2.SelectedIndex = 0;
+                comboBox_forceUnits2.SelectedIndex = 0;
+                for (i = 0; i < load_cell_array.Length; i++)
+                {
+                    comboBox_loadCellSelect2.Items.Add(Path.GetFileNameWithoutExtension(load_cell_array[i]));
+                }
+                
+                // The second meter's starting cell is chosen in the same way. A name that is not
+                // in the list leaves the selection unchanged.
+                comboBox_loadCellSelect2.SelectedItem = Path.GetFileNameWithoutExtension(startingCell);
+            }
+        }
+
+        // ~~~~~~~~~~~~~~~~ FUNCTIONS ~~~~~~~~~~~~~~~~~
+
+        private void Exit_Program(object sender, EventArgs e)
+        {
+            Application.Exit();
+        }
+       
+        private string convert_culture_string(string number)
+        {
+            string number_a;
+            if (Convert.ToDouble("1.23e-1") != 0.123) //Apparently Convert.ToDouble() interprets commas and decimals. So let's see if we're getting decimal format.
+            {
+                number_a = number.Replace(".", ",");
+            }
+            else number_a = number;
+
+
+            return number_a;
+
+        }
+       
+        /// <summary>
+        /// This is the population standard deviation: it divides by N, not N-1, and is rounded to 5
+        /// decimal places. For example, the values 1, 2 and 3 have a mean of 2 and a
+        /// squared-deviation sum of 2, giving 2/3 and a result of 0.8165. An empty list gives 0/0,
+        /// which is NaN.
+        /// </summary>
+        private double get_std_dev()
+        {
+            double sum;
+            double[] temp_array = null;
+            double mean;
+            double StdDev;
+            sum = 0.0;
+            mean = 0.0;
+            StdDev = 0.0;
+
+            //Resize the array
+            temp_array = new double[deviation_list.Count];
+            sum = 0;
+            mean = 0;
+            deviation_list.CopyTo(temp_array, 0);
+
+            //We need to loop through it and get the mean to start with
+
+            foreach (double i in temp_array)
+            {
+                sum = sum + i;
+            }
+
+            mean = sum / (temp_array.Length);
+            foreach (double j in temp_array)
+            {
+                StdDev = StdDev + (j - mean) * (j - mean);
+            }
+            //Don't forget to take the mean for std_dv.
+            StdDev = StdDev / temp_array.Length;
+            //Finally take the square root of the std_dv
+
+            StdDev = Math.Round(Math.Sqrt(StdDev), 5);
+
+            return StdDev;
+        }
+   
+        /// <summary>
+        /// Both bounds are inclusive. In absolute mode, a target of 100 with a range of 2 accepts
+        /// 98 to 102. In percent mode, the band is a percentage of the target, so 100 with 2% also
+        /// accepts 98 to 102.
+        /// </summary>
+        private bool Is_In_Range(double reading, double targetReading, float range_value)
+        {
+            /*
+                * We're going to use a switch to find what format this property is based upon... probably easiest that way.
+            */
+
+            switch (comboBox8.SelectedIndex)//Sets up the specifier for our range option to be used, see the Switch/case below for more details
+            {
+                case 0:
+                    //Absolute, we'll use this one so we just set the reading, and the target reading as the reading + or - the test tolerance.
+                    if (reading >= targetReading - range_value && reading <= targetReading + range_value)
+                    {
+                        return true;
+                    }
+                    else
+                    {
+                        return false;
+                    }
+                case 1:
+                    double Percent_range;
+                    // The band is scaled by the target itself, so a target of 0 gives a zero-width
+                    // band and only an exact match passes.
+                    Percent_range = (targetReading * (range_value / 100d));
+
+                    //Percent, this was the other that we used, we need to find the reading and target reading.
+                    if (reading >= targetReading - Percent_range && reading <= targetReading + Percent_range)
+                    {
+                        return true;
+                    }
+                    else
+                    {
+                        return false;
+                    }
+                // Index 2, and any unlisted index, always report a reading as out of range.
+                case 2:
+                    return false;
+                default:
+                    return false;
+            }
+        }
+
+        private void serial_readline_Tick2(Object sender, EventArgs e)
+        {
+            double real = 0;
+            bool tempbool = true;
+            string path;
+            string port;
+            char[] direc_serial = null;
+            char[] direc_serialHADI = null;
+            string Dataread = null;
+            port = null;
+            Dataread = null;
+
+            // The label's visibility is flipped on every tick, so it blinks at the timer's rate.
+            if (label_disableMeters.Visible == tempbool)
+            {
+                label_disableMeters.Visible = false;
+
+            }
+            else
+            {
+                label_disableMeters.Visible = true;
+            }
+
+            //This is the precision bit
+
+            switch (trackBar_decimalPrecision.Value)
+            {
+                case 0:
+                    path = "10000.0";
+                    break;
+                case 1:
+                    path = "1000.0";
+                    break;
+                case 2:
+                    path = "100.0";
+                    break;
+                case 3:
+                    path = "10.0";
+                    break;
+                case 4:
+                    path = "1.0";
+                    break;
+                case 5:
+                    path = ".1";
+                    break;
+                case 6:
+                    path = ".01";
+                    break;
+                case 7:
+                    path = ".001";
+                    break;
+                case 8:
+                    path = ".0001";
+                    break;
+                case 9:
+                    path = ".00001";
+                    break;
+                default:
+                    path = "1.0";
+                    break;
+            }
+
+            if (comboBox_meterSelect2.Text == "HADI")
+            {
+                //Just in case we had an issue, hopefully this 'weird' line of code will fix it.
+                serialPort2.Write("GN\r");
+                //This reads only until we reach the "\r" character.
+
+                Dataread = serialPort2.ReadTo("\r");
+
+                //Then we need to get a substring. Because the hadi outputs b??? require a substring.
+                textBox_direcMeterReading2.Text = Dataread.Substring(1, Dataread.Length - 1);
+                if (mvvOutput == true)
+                {
+                    textBox_meterReadingEngingeeringUnits2.Text = textBox_direcMeterReading2.Text;
+                    // In mV/V output mode, the raw text is shown unchanged and no force conversion
+                    // or overload check runs.
+                    return;
+                }
+                else
+                {
+                    try
+                    {
+                        real = Convert.ToDouble(convert_culture_string(textBox_direcMeterReading2.Text));
+                    }
+                    catch (Exception)
+                    {
+                        // A reply that cannot be parsed is treated as a raw reading of 0. The
+                        // force then shown is the polynomial's constant term.
+                        real = 0;
+                    }
+                }
+            }
+
+            if (comboBox_meterSelect2.Text == "M4215")
+            {
+                //We can just read a line because \r is the delimiter on this output, right?
+                direc_serialHADI = new char[1];
+                direc_serialHADI[0] = ' ';//Hopefully our option is a space.
+                // Token 2 of the space-separated meter serial text chooses the read command. "B"
+                // selects a different command from the other values. If the text has fewer than
+                // three tokens, this index throws.
+                if (comboBox_meterSerial2.Text.Split(direc_serialHADI)[2] == "B")//On the off chance we're measuring cylinders and not loadcells, it throws an off set since the meter isnt tared.
+                {
+                    serialPort2.Write("@001V03081\r");
+                }
+                else
+                {
+                    serialPort2.Write("@001V00081\r");
+                }
+                Dataread = serialPort2.ReadLine();
+
+                //We grant 13 spaces in our serial output for the value, plus a null character.
+                textBox_direcMeterReading2.Text = Dataread.Substring(Dataread.Length - 13);
+
+                //And then we remove the stray characters from the output.
+                textBox_direcMeterReading2.Text = textBox_direcMeterReading2.Text.Remove(textBox_direcMeterReading2.Text.Length - 4);
+
+                //Same as above.
+                if (mvvOutput2 == true)
+                {
+                    textBox_meterReadingEngingeeringUnits2.Text = textBox_direcMeterReading2.Text;
+                    return;
+                }
+                else
+                {
+                    try
+                    {
+                        real = Convert.ToDouble(convert_culture_string(textBox_direcMeterReading2.Text));
+                    }
+                    catch (Exception)
+                    {
+                        real = 0;
+                    }
+                }
+            }
+            
+            if (comboBox_meterSelect2.Text == "DSC")
+            {
+                // The buffer holds 12 characters, but only 9 are read. The string built from it
+                // therefore carries trailing NUL characters, and only the first 8 characters are
+                // shown.
+                Array.Resize(ref direc_serial, 12);
+                //Lets spell this out for someone who's unfamiliar with the DSC serial command structure for reading raw values.
+                serialPort2.Write("!001:SYS?\r");
+                
+                serialPort2.Read(direc_serial, 0, 9);
+
+                port = new string(direc_serial);
+
+                Dataread = port.Substring(0, 8);
+
+                textBox_direcMeterReading2.Text = Dataread;
+                if (mvvOutput2 == true)
+                {
+                    textBox_meterReadingEngingeeringUnits2.Text = textBox_direcMeterReading2.Text;
+                    return;
+                }
+                else
+                {
+                    try
+                    {
+                        // This parses the full buffer string, not the 8-character substring shown
+                        // above. A parse failure falls back to a reading of 0.
+                        real = Convert.ToDouble(port);
+                    }
+                    catch (Exception)
+                    {
+                        real = 0;
+                    }
+                }
+            }
+
+                if (comboBox_forceMode2.SelectedIndex == 0)
+                {
+                string test;
+                // Converts the raw reading to force with a fifth-order polynomial, c0 + c1*r + ...
+                // + c5*r^5. The result is multiplied by conversion and then snapped to the
+                // precision step held in path. For example, a result of 123.456 with a step of
+                // ".01" gives 12345.6, which rounds to 12346 and becomes 123.46. With a step of
+                // "100.0" the same value becomes 100. MidpointRounding.AwayFromZero rounds a value
+                // like 12.5 up to 13 and -12.5 down to -13, instead of using banker's rounding.
+                // The trailing space is required: the overload check below splits on it to
+                // separate the number from the unit text.
+                test = Convert.ToString(Convert.ToDouble(convert_culture_string(path)) * (long)Math.Round(conversion * (Convert.ToDouble(convert_culture_string(compression_Coeffs2[0])) + Convert.ToDouble(convert_culture_string(compression_Coeffs2[1])) * real + Convert.ToDouble(convert_culture_string(compression_Coeffs2[2])) * Math.Pow(real, 2) + Convert.ToDouble(convert_culture_string(compression_Coeffs2[3])) * Math.Pow(real, 3) + Convert.ToDouble(convert_culture_string(compression_Coeffs2[4])) * Math.Pow(real, 4) + Convert.ToDouble(convert_culture_string(compression_Coeffs2[5])) * Math.Pow(real, 5)) / Convert.ToDouble(convert_culture_string(path)), MidpointRounding.AwayFromZero))+" ";
+                textBox_meterReadingEngingeeringUnits2.Text = test + comboBox_forceUnits2.Text;
+                int tempmax;
+                
+                // The overload limit in textBox5 must be an integer. If it does not parse, the
+                // colours and the warning label are left as they were from the previous tick.
+                if (int.TryParse(textBox5.Text, out tempmax))
+                {
+                    direc_serial = new char[1];
+                    direc_serial[0] = ' ';
+                    // The displayed value is the number, a space, and then the unit, so token 0 is
+                    // the force that gets compared. A value exactly equal to the limit is not
+                    // treated as an overload.
+                    if (Convert.ToDouble(textBox_meterReadingEngingeeringUnits2.Text.Split(direc_serial)[0]) > Convert.ToDouble(tempmax))
+                    {
+                        textBox_meterReadingEngingeeringUnits2.BackColor = Color.Red;
+                        label47.ForeColor = Color.Red;
+                        label47.Text = "Unit Under Test  -  OVERLOAD WARNING!!";
+                    }
+                    else
+                    {
+                        textBox_meterReadingEngingeeringUnits2.BackColor = Color.ForestGreen;
+                        label47.ForeColor = Color.ForestGreen;
+                        label47.Text = "Unit Under Test";
+                    }
+                }
+            }
+                else 
+                {
+                string test2;
+                // This is the same polynomial and rounding as the compression branch, but it uses
+                // the tension coefficients. It is taken for every force mode other than index 0.
+                test2 = Convert.ToString(Convert.ToDouble(convert_culture_string(path)) * (long)Math.Round(conversion * (Convert.ToDouble(convert_culture_string(tension_Coeffs2[0])) + Convert.ToDouble(convert_culture_string(tension_Coeffs2[1])) * real + Convert.ToDouble(convert_culture_string(tension_Coeffs2[2])) * Math.Pow(real, 2) + Convert.ToDouble(convert_culture_string(tension_Coeffs2[3])) * Math.Pow(real, 3) + Convert.ToDouble(convert_culture_string(tension_Coeffs2[4])) * Math.Pow(real, 4) + Convert.ToDouble(convert_culture_string(tension_Coeffs2[5])) * Math.Pow(real, 5)) / Convert.ToDouble(convert_culture_string(path)), MidpointRounding.AwayFromZero))+" ";
+                textBox_meterReadingEngingeeringUnits2.Text = test2 + comboBox_forceUnits2.Text;
+                int tempmax;
+
+                if (int.TryParse(textBox5.Text, out tempmax))
+                {
+                    direc_serial = new char[1];
+                    direc_serial[0] = ' ';
+                    if (Convert.ToDouble(textBox_meterReadingEngingeeringUnits2.Text.Split(direc_serial)[0]) > Convert.ToDouble(tempmax))
+                    {
+                        textBox_meterReadingEngingeeringUnits2.BackColor = Color.Red;
+                        label47.ForeColor = Color.Red;
+                        label47.Text = "Unit Under Test  -  OVERLOAD WARNING!!";
+                    }
+                    else
+                    {
+                        textBox_meterReadingEngingeeringUnits2.BackColor = Color.ForestGreen;
+                        label47.ForeColor = Color.ForestGreen;
+                        label47.Text = "Unit Under Test";
+                    }
+                }
+                }
+        
+    }
+
+        private void enable_Tare_click(Object sender, EventArgs e)
+        {
+            char[] serialtare = null;
+            string port;
+            string port_write, port_write1;
+            char[] serialtarenumber;
+            string tare_string, tare_string1;
+            string count = null;
+            serialtare = null;
+            port = null;
+            port_write = null;
+            tare_string = null;
+            tare_string1 = null;
+            serialtarenumber = null;
+            port_write1 = null;
+            
+                // If the port was closed, it is opened just for the tare and closed again
+                // afterwards, so the port's open state is the same before and after a click.
+                if (!serialPort.IsOpen)
+                {
+                    serialPort.Open();
+                    if (comboBox_meterSelect.Text == "HADI")
+                    {
+
+                        // HADI tares with SZ. After a 50 ms wait, both buffers are discarded, so
+                        // the meter's reply to the tare is not left for the next reading to pick
+                        // up.
+                        serialPort.Write("SZ\r");
+                        
+                        Thread.Sleep(50);
+                        serialPort.DiscardInBuffer();
+                        serialPort.DiscardOutBuffer();
+                    }
+                    else if (comboBox_meterSelect.Text == "M4215")
+                    {
+                        
+                        // For the M4215, the reply is read off the port so that it is not mistaken
+                        // for a reading later. The value itself is not used.
+                        serialPort.Write("@001R1000000\r");
+                        count = serialPort.ReadLine();
+
+                    }
+                    else if (comboBox_meterSelect.Text == "DSC")
+                    {
+                        Array.Resize(ref serialtare, 9);
+                        //Lets spell this out for someone who's unfamiliar with the DSC serial command structure for reading raw values.
+                        serialPort.Write("!001:SRAW?\r");
+
+                        //Just in case the port didnt close silently last time
+                        Thread.Sleep(40);
+                        // For the DSC, the current raw value (9 characters) is read back and then
+                        // sent as the zero point with SZ=. The 40 ms sleeps give the meter time to
+                        // answer before Read, which returns only what has already arrived.
+                        serialPort.Read(serialtare, 0, 9);
+
+                        port = new string(serialtare);
+
+                        tare_string = "!001:SZ=" + port + "\r";
+
+                        serialPort.Write(tare_string);
+
+                        Thread.Sleep(40);
+
+                        // This reads the acknowledgement to the SZ command before the port is
+                        // closed. The text is not inspected.
+                        serialPort.Read(serialtare, 0, 9);
+
+                        port = new string(serialtare);
+                    }
+                serialPort.Close();
+                }
+                else
+                {
+                    if (comboBox_meterSelect.Text == "HADI")
+                    {
+
+                        serialPort.Write("SZ\r");
+                        
+                        Thread.Sleep(50);
+                        serialPort.DiscardInBuffer();
+                        serialPort.DiscardOutBuffer();
+                    }
+                    else if (comboBox_meterSelect.Text == "M4215")
+                    {
+                        
+                        serialPort.Write("@001R1000000\r");
+                        port_write1 = serialPort.ReadLine();
+
+                    }
+                    else if (comboBox_meterSelect.Text == "DSC")
+                    {
+                        // On an open port, stale bytes are cleared first, because the timer's
+                        // reads may have left data in the buffer that would corrupt the
+                        // 9-character raw value.
+                        serialPort.DiscardOutBuffer();
+                        serialPort.DiscardInBuffer();
+                        Array.Resize(ref serialtarenumber, 9);
+                        //Lets spell this out for someone who's unfamiliar with the DSC serial command structure for reading raw values.
+                        serialPort.Write("!001:SRAW?\r");
+
+                        //Just in case the port didnt close silently last time
+                        Thread.Sleep(40);
+                        serialPort.Read(serialtarenumber, 0, 9);
+
+                        tare_string1 = new string(serialtarenumber);
+
+                        port_write = "!001:SZ=" + tare_string1 + "\r";
+
+                        serialPort.Write(port_write);
+                    }
+                }
+            
+        }
+        
+        private void enable_Tare_click2(Object sender, EventArgs e)
+        {
+            
+            char[] serialtare = null;
+            string port;
+            string port_write, port_write1;
+            char[] serialtarenumber;
+            string tare_string, tare_string1;
+            string count = null;
+            serialtare = null;
+            port = null;
+            port_write = null;
+            tare_string = null;
+            tare_string1 = null;
+            serialtarenumber = null;
+            port_write1 = null;
+            
+
+            // This follows the same open-tare-close rule as the first meter, but for serialPort2
+            // and the second meter's selection.
+            if (!serialPort2.IsOpen)
+            {
+                
+                serialPort2.Open();
+                if (comboBox_meterSelect2.Text == "HADI")
+                {
+
+                    serialPort2.Write("SZ\r");
+                    
+                    Thread.Sleep(50);
+                    serialPort2.DiscardInBuffer();
+                    serialPort2.DiscardOutBuffer();
+                }
+                else if (comboBox_meterSelect2.Text == "M4215")
+                {
+                    
+                    serialPort2.Write("@001R1000000\r");
+                    count = serialPort2.ReadLine();
+
+                }
+                else if (comboBox_meterSelect2.Text == "DSC")
+                {
+                    Array.Resize(ref serialtare, 9);
+                    //Lets spell this out for someone who's unfamiliar with the DSC serial command structure for reading raw values.
+                    serialPort2.Write("!001:SRAW?\r");
+
+                    //Just in case the port didnt close silently last time
+                    Thread.Sleep(40);
+                    serialPort2.Read(serialtare, 0, 9);
+
+                    port = new string(serialtare);
+
+                    tare_string = "!001:SZ=" + port + "\r";
+
+                    serialPort2.Write(tare_string);
+
+                    Thread.Sleep(40);
+
+                    serialPort2.Read(serialtare, 0, 9);
+
+                    port = new string(serialtare);
+                }
+                serialPort2.Close();
+            }
+            else
+            {
+                if (comboBox_meterSelect2.Text == "HADI")
+                {
+
+                    serialPort2.Write("SZ\r");
+                    
+                    Thread.Sleep(50);
+                    serialPort2.DiscardInBuffer();
+                    serialPort2.DiscardOutBuffer();
+                }
+                else if (comboBox_meterSelect2.Text == "M4215")
+                {
+                    
+                    serialPort2.Write("@001R1000000\r");
+                    port_write1 = serialPort2.ReadLine();
+
+                }
+                else if (comboBox_meterSelect2.Text == "DSC")
+                {
+                    // Stale bytes from the second meter's timer reads are cleared before the raw
+                    // value is requested.
+                    serialPort2.DiscardOutBuffer();
+                    serialPort2.DiscardInBuffer();
+                    Array.Resize(ref serialtarenumber, 9);
+                    //Lets spell this out for someone who's unfamiliar with the DSC serial command structure for reading raw values.
+                    serialPort2.Write("!001:SRAW?\r");
+
+                    //Just in case the port didnt close silently last time
+                    Thread.Sleep(40);
+                    serialPort2.Read(serialtarenumber, 0, 9);
+
+                    tare_string1 = new string(serialtarenumber);
+
+                    port_write = "!001:SZ=" + tare_string1 + "\r";
+
+                    serialPort2.Write(port_write);
+                }
+            }
+        }
+
+        private void enable_read_Click(Object sender, EventArgs e)
+        {
+            Exception port_exception = null;
+
+            try
+            {
+                stopWatch = new Stopwatch();
+                stopWatch.Start();
+
+                serialPort.BaudRate = Convert.ToInt32(comboBox_baudRate.Text);
+                // ReadLine and ReadTo on this port throw TimeoutException after 3 seconds without
+                // a reply.
+                serialPort.ReadTimeout = 3000;
+                // A COM port can be opened by only one SerialPort object at a time. When both
+                // meters share a name, this port is opened only if the other object does not
+                // already hold it.
+                if (serialPort.PortName == serialPort2.PortName)//If both of our meters are on the same port, only open one of them. Leave the other closed.
+                {
+                      if(!serialPort2.IsOpen)
+                    {
+                        serialPort.Open();
+                    }
+                }
+                else 
+                {
+                    serialPort.Open();
+                   
+                }
+                if (comboBox_meterSelect.Text == "DSC")
+                {
+                    //We need to check for a USB connection if we use DSC
+                    Condition_USB_Meter();
+                }
+                // The read timer is started only after the port has opened. If Open throws,
+                // execution jumps to the catch, and the timer and the UI lock stay unchanged.
+                first_time_enabled = true;
+                timer_readSerial.Enabled = true;
+                // The meter settings tab is disabled while reading, so port and baud settings
+                // cannot change under an open port.
+                tabPage_Meters.Enabled = false;
+                label2.Visible = true;
+                label3.Visible = true;
+                label_disableMeters.Visible = true;
+                label_disableMeters.Enabled = true;
+                pictureBox_mainLogo.Enabled = false;
+          
+            }
+            catch (Exception ex)
+            {
+                port_exception = ex;
+      
+                MessageBox.Show(port_exception.Message, "Port Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+
+            }
+        }
+
+        private void enable_read_Click2(Object sender, EventArgs e)
+        {
+            Exception port_exception = null;
+            try
+            {
+                serialPort2.BaudRate = Convert.ToInt32(comboBox_baudRate2.Text);
+                serialPort2.ReadTimeout = 3000;
+                // This applies the same sharing rule as the first meter: serialPort2 opens only if
+                // serialPort does not already hold the shared port.
+                if (serialPort.PortName == serialPort2.PortName)//If both of our meters are on the same port, only open one of them. Leave the other closed.
+                {
+                    if (!serialPort.IsOpen)
+                    {
+                        serialPort2.Open();
+                    }
+                }
+                else
+                {
+                    serialPort2.Open();
+
+                }
+                first_time_enabled = true;
+                timer_readSerial2.Enabled = true;
+            }
+            catch (Exception ex)
+            {
+                port_exception = ex;
+
+                MessageBox.Show(port_exception.Message, "Port Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        private void Condition_USB_Meter()
+        {
+        }
+
+        private void disable_read_Click(object sender, EventArgs e)
+        {
+            // Holding when not reading does nothing, so stopWatch is only touched after
+            // enable_read_Click has created it.
+            if (!timer_readSerial.Enabled)
+            {
+            }
+            else
+            {
+                stopWatch.Stop();
+                timer_readSerial.Enabled = false;
+                // Only the first meter's port is closed here. The second meter is stopped by its
+                // own handler.
+                serialPort.Close();
+                tabPage_Meters.Enabled = true;
+                label2.Visible = false;
+                label3.Visible = false;
+                label_disableMeters.Visible = false;
+                label_disableMeters.Enabled = false;
+                pictureBox_mainLogo.Enabled = true;
+            }
+        }
+
+        private void disable_read_Click2(Object sender, EventArgs e)
+        {
+            if (!timer_readSerial2.Enabled)
+            {
+
+            }
+            else
+            {
+                
+                timer_readSerial2.Enabled = false;
+                serialPort2.Close();
+            }
+        }
+        
+        private void trackBar1_Scroll(Object sender, EventArgs e)
+        {
+            int refreshRate;
+            refreshRate = trackBar_refreshSpeed.Value;
+            toolTips.SetToolTip(this.trackBar_refreshSpeed, refreshRate.ToString());
+            timer_readSerial.Interval = trackBar_refreshSpeed.Value;
+            // The second timer runs 50 ms slower than the first. Each tick blocks the UI thread
+            // while it waits for a serial reply, so the gap spaces the two meters' reads apart.
+            timer_readSerial2.Interval = trackBar_refreshSpeed.Value + 50; //Adding this to allow a small delay for the next port enable as it blocks up this thread for 250ms/timer specifier
+        }
+        
+        private void Set_ToolTips()
+        {
+            toolTips.SetToolTip(this.comboBox_loadCellSelect, comboBox_loadCellSelect.Text);
+            toolTips.SetToolTip(this.textBox_coeffFile, textBox_coeffFile.Text);
+        }
+        
+        private void button_captureData_Click(Object sender, EventArgs e)
+        {
+            int selected_column;
+            int selected_row;
+            try
+            {
+                selected_column = this.dataGridView_liveReading.SelectedCells[0].ColumnIndex;
+                selected_row = this.dataGridView_liveReading.SelectedCells[0].RowIndex;
+
+                    // The mode picks what is stored in the cell: force with a trailing space, the
+                    // raw reading with a trailing space, or both as "force / raw".
+                    if (comboBox2.SelectedIndex == 0)
+                    {
+                        this.dataGridView_liveReading.SelectedCells[0].Value = this.textBox_meterReadingEngingeeringUnits.Text+" ";
+                    }
+                    if (comboBox2.SelectedIndex == 1)
+                    {
+                        this.dataGridView_liveReading.SelectedCells[0].Value = this.textBox_direcMeterReading.Text + " ";
+                    }
+                    if (comboBox2.SelectedIndex == 2)
+                    {
+                        this.dataGridView_liveReading.SelectedCells[0].Value = this.textBox_meterReadingEngingeeringUnits.Text + " / " + this.textBox_direcMeterReading.Text;
+                    }
+
+                //If the selected row is equal to the trackbar periodRuns minus 1, we want to go up to the next column, and set selected row to 0.
+                if (selected_row == this.trackBar_dataPoints.Value - 1)
+                {
+                    // Stepping past the last column, or having no selected cell, throws. The catch
+                    // reports that this means all points have been captured.
+                    this.dataGridView_liveReading.CurrentCell = this.dataGridView_liveReading[selected_column + 1, 0];
+                }
+                else
+                {
+                    this.dataGridView_liveReading.CurrentCell = this.dataGridView_liveReading[selected_column, selected_row + 1];
+                }
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("No more points to be captured.", "Runs Complete", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+
+        }
+
+        private void button_captureData_Click2(Object sender, EventArgs e)
+        {
+            int selected_column;
+            int selected_row;
+            try
+            {
+                selected_column = this.dataGridView_liveReading2.SelectedCells[0].ColumnIndex;
+                selected_row = this.dataGridView_liveReading2.SelectedCells[0].RowIndex;
+
+                if (comboBox1.SelectedIndex == 0)
+                {
+                    this.dataGridView_liveReading2.SelectedCells[0].Value = this.textBox_meterReadingEngingeeringUnits2.Text + " ";
+                }
+                if (comboBox1.SelectedIndex == 1)
+                {
+                    this.dataGridView_liveReading2.SelectedCells[0].Value = this.textBox_direcMeterReading2.Text + " ";
+                }
+                if (comboBox1.SelectedIndex == 2)
+                {
+                    this.dataGridView_liveReading2.SelectedCells[0].Value = this.textBox_meterReadingEngingeeringUnits2.Text + " / " + this.textBox_direcMeterReading2.Text;
+                }
+                //If the selected row is equal to the trackbar periodRuns minus 1, we want to go up to the next column, and set selected row to 0.
+                if (selected_row == this.trackBar_dataPoints.Value - 1)
+                {
+                    this.dataGridView_liveReading2.CurrentCell = this.dataGridView_liveReading2[selected_column + 1, 0];
+                }
+                else
+                {
+                    this.dataGridView_liveReading2.CurrentCell = this.dataGridView_liveReading2[selected_column, selected_row + 1];
+                }
+            }
+            catch (Exception)
+            {
+                MessageBox.Show("No more points to be captured.", "Runs Complete", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+
+        }
+
+        /// <summary>
+        /// This function is used to change the previous text of the text boxes so when loading coefficients they are not initally empty.
+        /// </summary>
+        private void timer2_Tick(Object sender, EventArgs e)
+        {
+            // The current trackbar values are stored on every tick, so they are ready as the
+            // previous values when coefficients are loaded.
+            previousDataPoints = this.trackBar_dataPoints.Value;
+            previousRuns = this.trackBar_numberRuns.Value;
+            //If the label is too long, lets shorten it back to "Resetting Meter"
+            if (label_resetMeter.Text.Length == 21)
+                label_resetMeter.Text = "Resetting Meter";
+            label_resetMeter.Text += ".";
+        }
+
+        private void button4_Click(Object sender, EventArgs e)
+        {
+            
+            Exception port_exception = null;
+            SerialPort sp = null;
+
+            try
+            {
+                // Convert.ToInt32 throws on baud text that is not numeric. That error, and any
+                // rejected port name, is shown through the catch below.
+                sp = new SerialPort(comboBox_comPort.Text, Convert.ToInt32(comboBox_baudRate.Text));
+                if (sp.IsOpen != true)
+                {
+                    MessageBox.Show("Port " + comboBox_comPort.Text + " is available for communication.", "Serial", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+                else
+                {
+                    MessageBox.Show("Port " + comboBox_comPort.Text + " is already open or unavailable.", "Serial", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+            }
+            catch (Exception ex)
+            {
+                port_exception = ex;
+                MessageBox.Show(port_exception.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+
+        }
+
+    }
+}
