@@ -417,7 +417,8 @@ namespace SolreFen
 
 		private void menuItem_aboutSyrevia_Click(object sender, System.EventArgs e)
 		{
-
+			global::MainForm.About about = new global::MainForm.About();
+			about.ShowDialog();
 		}
 
 		private void radioButton1_CheckedChanged(object sender, System.EventArgs e)

@@ -14,6 +14,12 @@ namespace SolreFen
     public partial class MainForm : Form
     {
         // ~~~~~~~~~~~~~~~~~~~~~~~~~~ Initialization and Coefficient Utilization ~~~~~~~~~~~~~~~~~~~~~~ 
+        public MainForm()
+        {
+            InitializeComponent();
+            Reassign_Event_Handlers();
+        }
+
         private void Test_USB_Meter()
         {
         }
@@ -44,7 +50,7 @@ namespace SolreFen
             this.button_liveReading.Click -= new EventHandler(this.button_liveReading_Click_1);
             this.comboBox_meterSelect.SelectedIndexChanged -= new EventHandler(this.comboBox_meterSelect_SelectedIndexChanged);
             this.button_clearData.Click -= new EventHandler(this.button1_Click_2);
-            this.button_sendReport.Click -= new EventHandler(this.button2_Click_2);
+            this.button_sendReport.Click -= new EventHandler(this.button_sendReport_Click);
             this.selectAllToolStripMenuItem.Click -= new EventHandler(this.selectAllToolStripMenuItem_Click);
             this.copyToolStripMenuItem.Click -= new EventHandler(this.copyToolStripMenuItem_Click);
             this.recaptureSelectedPointToolStripMenuItem.Click -= new EventHandler(this.recaptureSelectedPointToolStripMenuItem_Click);
@@ -87,7 +93,7 @@ namespace SolreFen
             this.button_liveReading.Click += new EventHandler(this.button_liveReading_Click_1);
             this.comboBox_meterSelect.SelectedIndexChanged += new EventHandler(this.comboBox_meterSelect_SelectedIndexChanged);
             this.button_clearData.Click += new EventHandler(this.button1_Click_2);
-            this.button_sendReport.Click += new EventHandler(this.button2_Click_2);
+            this.button_sendReport.Click += new EventHandler(this.button_sendReport_Click);
             this.selectAllToolStripMenuItem.Click += new EventHandler(this.selectAllToolStripMenuItem_Click);
             this.copyToolStripMenuItem.Click += new EventHandler(this.copyToolStripMenuItem_Click);
             this.recaptureSelectedPointToolStripMenuItem.Click += new EventHandler(this.recaptureSelectedPointToolStripMenuItem_Click);
@@ -108,6 +114,21 @@ namespace SolreFen
             this.timer_flashDetectDevice.Tick += new EventHandler(this.timer_flashDetectDevice_Tick);
             this.Load += new EventHandler(this.MainForm_Load);
             this.SizeChanged += new EventHandler(this.MainForm_SizeChanged);
+        }
+
+        private void MainForm_Load(object sender, EventArgs e)
+        {
+            Initialize_LoadCells("");
+            Initialize_LoadCells2("");
+            //Build the live grids: the run columns first, then the rows
+            trackBar_numberRuns_Scroll(null, null);
+            trackBar3_Scroll(null, null);
+            comboBox2.SelectedIndex = 0;
+            comboBox1.SelectedIndex = 0;
+            comboBox8.SelectedIndex = 0;
+            Set_ToolTips();
+            //Meters are discovered automatically at start
+            Get_COM_Ports();
         }
 
         private void Initialize_LoadCells(string startingCell)
@@ -301,6 +322,181 @@ namespace SolreFen
             }
         }
 
+        private void serial_readline_Tick(Object sender, EventArgs e)
+        {
+            double real = 0;
+            bool tempbool = true;
+            string path;
+            string port;
+            char[] direc_serial = null;
+            char[] direc_serialHADI = null;
+            string Dataread = null;
+            port = null;
+            Dataread = null;
+
+            if (label_disableMeters.Visible == tempbool)
+            {
+                label_disableMeters.Visible = false;
+
+            }
+            else
+            {
+                label_disableMeters.Visible = true;
+            }
+
+            //This is the precision bit
+
+            switch (trackBar_decimalPrecision.Value)
+            {
+                case 0:
+                    path = "10000.0";
+                    break;
+                case 1:
+                    path = "1000.0";
+                    break;
+                case 2:
+                    path = "100.0";
+                    break;
+                case 3:
+                    path = "10.0";
+                    break;
+                case 4:
+                    path = "1.0";
+                    break;
+                case 5:
+                    path = ".1";
+                    break;
+                case 6:
+                    path = ".01";
+                    break;
+                case 7:
+                    path = ".001";
+                    break;
+                case 8:
+                    path = ".0001";
+                    break;
+                case 9:
+                    path = ".00001";
+                    break;
+                default:
+                    path = "1.0";
+                    break;
+            }
+
+            if (comboBox_meterSelect.Text == "HADI")
+            {
+                //Just in case we had an issue, hopefully this 'weird' line of code will fix it.
+                serialPort.Write("GN\r");
+                //This reads only until we reach the "\r" character.
+
+                Dataread = serialPort.ReadTo("\r");
+
+                //Then we need to get a substring. Because the hadi outputs b??? require a substring.
+                textBox_direcMeterReading.Text = Dataread.Substring(1, Dataread.Length - 1);
+                if (mvvOutput == true)
+                {
+                    textBox_meterReadingEngingeeringUnits.Text = textBox_direcMeterReading.Text;
+                    return;
+                }
+                else
+                {
+                    try
+                    {
+                        real = Convert.ToDouble(convert_culture_string(textBox_direcMeterReading.Text));
+                    }
+                    catch (Exception)
+                    {
+                        real = 0;
+                    }
+                }
+            }
+
+            if (comboBox_meterSelect.Text == "M4215")
+            {
+                //We can just read a line because \r is the delimiter on this output, right?
+                direc_serialHADI = new char[1];
+                direc_serialHADI[0] = ' ';//Hopefully our option is a space.
+                if (comboBox_meterSerial.Text.Split(direc_serialHADI)[2] == "B")//On the off chance we're measuring cylinders and not loadcells, it throws an off set since the meter isnt tared.
+                {
+                    serialPort.Write("@001V03081\r");
+                }
+                else
+                {
+                    serialPort.Write("@001V00081\r");
+                }
+                Dataread = serialPort.ReadLine();
+
+                //We grant 13 spaces in our serial output for the value, plus a null character.
+                textBox_direcMeterReading.Text = Dataread.Substring(Dataread.Length - 13);
+
+                //And then we remove the stray characters from the output.
+                textBox_direcMeterReading.Text = textBox_direcMeterReading.Text.Remove(textBox_direcMeterReading.Text.Length - 4);
+
+                //Same as above.
+                if (mvvOutput == true)
+                {
+                    textBox_meterReadingEngingeeringUnits.Text = textBox_direcMeterReading.Text;
+                    return;
+                }
+                else
+                {
+                    try
+                    {
+                        real = Convert.ToDouble(convert_culture_string(textBox_direcMeterReading.Text));
+                    }
+                    catch (Exception)
+                    {
+                        real = 0;
+                    }
+                }
+            }
+            
+            if (comboBox_meterSelect.Text == "DSC")
+            {
+                Array.Resize(ref direc_serial, 12);
+                //Lets spell this out for someone who's unfamiliar with the DSC serial command structure for reading raw values.
+                serialPort.Write("!001:SYS?\r");
+                
+                serialPort.Read(direc_serial, 0, 9);
+
+                port = new string(direc_serial);
+
+                Dataread = port.Substring(0, 8);
+
+                textBox_direcMeterReading.Text = Dataread;
+                if (mvvOutput == true)
+                {
+                    textBox_meterReadingEngingeeringUnits.Text = textBox_direcMeterReading.Text;
+                    return;
+                }
+                else
+                {
+                    try
+                    {
+                        real = Convert.ToDouble(port);
+                    }
+                    catch (Exception)
+                    {
+                        real = 0;
+                    }
+                }
+            }
+
+                if (comboBox_forceMode.SelectedIndex == 0)
+                {
+                string test;
+                test = Convert.ToString(Convert.ToDouble(convert_culture_string(path)) * (long)Math.Round(conversion * (Convert.ToDouble(convert_culture_string(compression_Coeffs[0])) + Convert.ToDouble(convert_culture_string(compression_Coeffs[1])) * real + Convert.ToDouble(convert_culture_string(compression_Coeffs[2])) * Math.Pow(real, 2) + Convert.ToDouble(convert_culture_string(compression_Coeffs[3])) * Math.Pow(real, 3) + Convert.ToDouble(convert_culture_string(compression_Coeffs[4])) * Math.Pow(real, 4) + Convert.ToDouble(convert_culture_string(compression_Coeffs[5])) * Math.Pow(real, 5)) / Convert.ToDouble(convert_culture_string(path)), MidpointRounding.AwayFromZero))+" ";
+                textBox_meterReadingEngingeeringUnits.Text = test + comboBox_forceUnits.Text;
+            }
+                else 
+                {
+                string test2;
+                test2 = Convert.ToString(Convert.ToDouble(convert_culture_string(path)) * (long)Math.Round(conversion * (Convert.ToDouble(convert_culture_string(tension_Coeffs[0])) + Convert.ToDouble(convert_culture_string(tension_Coeffs[1])) * real + Convert.ToDouble(convert_culture_string(tension_Coeffs[2])) * Math.Pow(real, 2) + Convert.ToDouble(convert_culture_string(tension_Coeffs[3])) * Math.Pow(real, 3) + Convert.ToDouble(convert_culture_string(tension_Coeffs[4])) * Math.Pow(real, 4) + Convert.ToDouble(convert_culture_string(tension_Coeffs[5])) * Math.Pow(real, 5)) / Convert.ToDouble(convert_culture_string(path)), MidpointRounding.AwayFromZero))+" ";
+                textBox_meterReadingEngingeeringUnits.Text = test2 + comboBox_forceUnits.Text;
+                }
+        
+    }
+
         private void serial_readline_Tick2(Object sender, EventArgs e)
         {
             double real = 0;
@@ -373,7 +569,7 @@ namespace SolreFen
 
                 //Then we need to get a substring. Because the hadi outputs b??? require a substring.
                 textBox_direcMeterReading2.Text = Dataread.Substring(1, Dataread.Length - 1);
-                if (mvvOutput == true)
+                if (mvvOutput2 == true)
                 {
                     textBox_meterReadingEngingeeringUnits2.Text = textBox_direcMeterReading2.Text;
                     // In mV/V output mode, the raw text is shown unchanged and no force conversion
@@ -485,7 +681,7 @@ namespace SolreFen
                 // like 12.5 up to 13 and -12.5 down to -13, instead of using banker's rounding.
                 // The trailing space is required: the overload check below splits on it to
                 // separate the number from the unit text.
-                test = Convert.ToString(Convert.ToDouble(convert_culture_string(path)) * (long)Math.Round(conversion * (Convert.ToDouble(convert_culture_string(compression_Coeffs2[0])) + Convert.ToDouble(convert_culture_string(compression_Coeffs2[1])) * real + Convert.ToDouble(convert_culture_string(compression_Coeffs2[2])) * Math.Pow(real, 2) + Convert.ToDouble(convert_culture_string(compression_Coeffs2[3])) * Math.Pow(real, 3) + Convert.ToDouble(convert_culture_string(compression_Coeffs2[4])) * Math.Pow(real, 4) + Convert.ToDouble(convert_culture_string(compression_Coeffs2[5])) * Math.Pow(real, 5)) / Convert.ToDouble(convert_culture_string(path)), MidpointRounding.AwayFromZero))+" ";
+                test = Convert.ToString(Convert.ToDouble(convert_culture_string(path)) * (long)Math.Round(conversion2 * (Convert.ToDouble(convert_culture_string(compression_Coeffs2[0])) + Convert.ToDouble(convert_culture_string(compression_Coeffs2[1])) * real + Convert.ToDouble(convert_culture_string(compression_Coeffs2[2])) * Math.Pow(real, 2) + Convert.ToDouble(convert_culture_string(compression_Coeffs2[3])) * Math.Pow(real, 3) + Convert.ToDouble(convert_culture_string(compression_Coeffs2[4])) * Math.Pow(real, 4) + Convert.ToDouble(convert_culture_string(compression_Coeffs2[5])) * Math.Pow(real, 5)) / Convert.ToDouble(convert_culture_string(path)), MidpointRounding.AwayFromZero))+" ";
                 textBox_meterReadingEngingeeringUnits2.Text = test + comboBox_forceUnits2.Text;
                 int tempmax;
                 
@@ -517,7 +713,7 @@ namespace SolreFen
                 string test2;
                 // This is the same polynomial and rounding as the compression branch, but it uses
                 // the tension coefficients. It is taken for every force mode other than index 0.
-                test2 = Convert.ToString(Convert.ToDouble(convert_culture_string(path)) * (long)Math.Round(conversion * (Convert.ToDouble(convert_culture_string(tension_Coeffs2[0])) + Convert.ToDouble(convert_culture_string(tension_Coeffs2[1])) * real + Convert.ToDouble(convert_culture_string(tension_Coeffs2[2])) * Math.Pow(real, 2) + Convert.ToDouble(convert_culture_string(tension_Coeffs2[3])) * Math.Pow(real, 3) + Convert.ToDouble(convert_culture_string(tension_Coeffs2[4])) * Math.Pow(real, 4) + Convert.ToDouble(convert_culture_string(tension_Coeffs2[5])) * Math.Pow(real, 5)) / Convert.ToDouble(convert_culture_string(path)), MidpointRounding.AwayFromZero))+" ";
+                test2 = Convert.ToString(Convert.ToDouble(convert_culture_string(path)) * (long)Math.Round(conversion2 * (Convert.ToDouble(convert_culture_string(tension_Coeffs2[0])) + Convert.ToDouble(convert_culture_string(tension_Coeffs2[1])) * real + Convert.ToDouble(convert_culture_string(tension_Coeffs2[2])) * Math.Pow(real, 2) + Convert.ToDouble(convert_culture_string(tension_Coeffs2[3])) * Math.Pow(real, 3) + Convert.ToDouble(convert_culture_string(tension_Coeffs2[4])) * Math.Pow(real, 4) + Convert.ToDouble(convert_culture_string(tension_Coeffs2[5])) * Math.Pow(real, 5)) / Convert.ToDouble(convert_culture_string(path)), MidpointRounding.AwayFromZero))+" ";
                 textBox_meterReadingEngingeeringUnits2.Text = test2 + comboBox_forceUnits2.Text;
                 int tempmax;
 
