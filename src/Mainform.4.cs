@@ -79,9 +79,7 @@ namespace SolreFen
 
                         if(x == 0)
                         {
-                            // This command is written without a trailing "\r", unlike every other
-                            // command here, yet a reply up to "\r" is still awaited.
-                            port.Write("FP 0");
+                            port.Write("FP 0\r");
                             System.Threading.Thread.Sleep(50);
                             // Only the literal reply "ERR" counts as failure; any other text,
                             // including an empty line, is reported as OK.

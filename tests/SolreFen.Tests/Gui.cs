@@ -1,0 +1,206 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace SolreFen.Tests
+{
+    /// <summary>
+    /// Drives the real MainForm as a user would: opens it through its constructor and Load, pumps
+    /// messages while its timers run, and answers the modal boxes and file dialogs it shows.
+    /// </summary>
+    public sealed class Gui : IDisposable
+    {
+        public readonly MainForm Form;
+        public readonly string Folder;
+        // Texts of every message box answered, in order.
+        public readonly List<string> Boxes = new List<string>();
+        // Button to press for a box whose text contains the key; any other box gets its first button.
+        public readonly Dictionary<string, string> Answers = new Dictionary<string, string>();
+        // Full path to type into the next save dialog; null cancels it.
+        public string SaveAs;
+        private readonly System.Windows.Forms.Timer answerer;
+
+        public Gui(bool waitForDiscovery = true)
+        {
+            Folder = Path.Combine(Path.GetTempPath(), "solrefen-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(Folder, "Load Cells", "Coefficient Files"));
+            Directory.CreateDirectory(Path.Combine(Folder, "Load Cells", "Raw Data Files"));
+            Environment.CurrentDirectory = Folder;
+            Form = new MainForm();
+            answerer = new System.Windows.Forms.Timer();
+            answerer.Interval = 50;
+            answerer.Tick += delegate { Answer(); };
+            answerer.Start();
+            Form.Show();
+            if (waitForDiscovery)
+            {
+                WaitForDiscovery();
+            }
+        }
+
+        public void WaitForDiscovery()
+        {
+            Pump(300);
+            Until(() => !Get<ProgressBar>("progressBar_comDetect").Visible, 60);
+            Pump(200);
+        }
+
+        public T Get<T>(string name) where T : Control
+        {
+            return (T)Form.Controls.Find(name, true).Single();
+        }
+
+        public object Field(string name)
+        {
+            return typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic).GetValue(Form);
+        }
+
+        public void Click(string name)
+        {
+            Get<Button>(name).PerformClick();
+            Pump(50);
+        }
+
+        public static void Pump(int milliseconds)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (watch.ElapsedMilliseconds < milliseconds)
+            {
+                Application.DoEvents();
+                Thread.Sleep(5);
+            }
+        }
+
+        public static void Until(Func<bool> condition, int seconds)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                Assert.True(watch.Elapsed.TotalSeconds < seconds, "timed out waiting");
+                Application.DoEvents();
+                Thread.Sleep(5);
+            }
+        }
+
+        // Clicks a live-grid context menu entry or any other menu item.
+        public void Menu(string name)
+        {
+            ToolStripMenuItem item = (ToolStripMenuItem)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Form);
+            item.PerformClick();
+            Pump(50);
+        }
+
+        private void Answer()
+        {
+            foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+            {
+                FieldInfo text = open.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                if (text != null && open.Visible)
+                {
+                    string message = (string)text.GetValue(open);
+                    Boxes.Add(message);
+                    string key = Answers.Keys.FirstOrDefault(k => message.Contains(k));
+                    List<Button> buttons = open.Controls.OfType<Button>().ToList();
+                    Button button = key == null ? buttons.First() : buttons.First(b => b.Text == Answers[key]);
+                    button.PerformClick();
+                    return;
+                }
+                ComboBox fileName = FindFileName(open);
+                if (fileName != null && open.Visible)
+                {
+                    Button save = All(open).OfType<Button>().First(b => b.Text.Replace("&", "") == (SaveAs == null ? "Cancel" : "Save"));
+                    fileName.Text = SaveAs ?? "";
+                    SaveAs = null;
+                    save.PerformClick();
+                    return;
+                }
+            }
+        }
+
+        private static ComboBox FindFileName(Form open)
+        {
+            if (!open.GetType().FullName.Contains("FileDialog"))
+            {
+                return null;
+            }
+            return All(open).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+        }
+
+        private static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in All(child))
+                {
+                    yield return grandChild;
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            foreach (System.IO.Ports.SerialPort port in new[] { "serialPort", "serialPort2" }.Select(n => (System.IO.Ports.SerialPort)Field(n)))
+            {
+                port.Close();
+            }
+            Form.Dispose();
+            Pump(100);
+            answerer.Stop();
+            answerer.Dispose();
+        }
+    }
+
+    /// <summary>
+    /// One stand-in meter (stubs/meter.py) on a pseudo-terminal linked to a /dev/ttyUSB name.
+    /// </summary>
+    public sealed class Meter : IDisposable
+    {
+        public readonly string Device;
+        private readonly Process process;
+
+        public Meter(string family, int number, string serial, double reading, int baud = 9600)
+        {
+            Device = "/dev/ttyUSB" + number;
+            string script = Path.Combine(Root(), "stubs", "meter.py");
+            ProcessStartInfo start = new ProcessStartInfo("python3",
+                string.Format(System.Globalization.CultureInfo.InvariantCulture, "\"{0}\" {1} {2} --serial \"{3}\" --reading {4} --baud {5}", script, family, Device, serial, reading, baud));
+            start.UseShellExecute = false;
+            start.RedirectStandardInput = true;
+            start.RedirectStandardOutput = true;
+            process = Process.Start(start);
+            Assert.StartsWith("ready", process.StandardOutput.ReadLine());
+        }
+
+        public void Set(double reading)
+        {
+            process.StandardInput.WriteLine(reading.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            process.StandardInput.Flush();
+        }
+
+        public static string Root()
+        {
+            string folder = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(folder, "stubs", "meter.py")))
+            {
+                folder = Path.GetDirectoryName(folder.TrimEnd('/'));
+            }
+            return folder;
+        }
+
+        public void Dispose()
+        {
+            process.Kill();
+            process.WaitForExit();
+            File.Delete(Device);
+        }
+    }
+}
