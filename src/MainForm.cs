@@ -847,6 +847,12 @@ namespace SolreFen
                         port_write = "!001:SZ=" + tare_string1 + "\r";
 
                         serialPort.Write(port_write);
+
+                        Thread.Sleep(40);
+
+                        // The acknowledgement is read here too, so the next reading does not take it
+                        // for the raw value.
+                        serialPort.Read(serialtarenumber, 0, 9);
                     }
                 }
             
@@ -953,6 +959,12 @@ namespace SolreFen
                     port_write = "!001:SZ=" + tare_string1 + "\r";
 
                     serialPort2.Write(port_write);
+
+                    Thread.Sleep(40);
+
+                    // The acknowledgement is read here too, so the next reading does not take it
+                    // for the raw value.
+                    serialPort2.Read(serialtarenumber, 0, 9);
                 }
             }
         }

@@ -22,6 +22,11 @@ SPEEDS = {9600: termios.B9600, 19200: termios.B19200, 38400: termios.B38400,
 DSC_BAUD_CODES = {"3": 9600, "4": 19200, "5": 38400, "6": 57600, "7": 115200}
 
 
+def fixed(text, width):
+    """A reply of exactly width characters, the carriage return included."""
+    return text.rjust(width - 1)[:width - 1] + "\r"
+
+
 class Meter:
     def __init__(self, family, serial, baud, reading):
         self.family = family
@@ -63,18 +68,20 @@ class Meter:
         return "OK\r"
 
     def dsc(self, command):
+        # The program reads a DSC reply as a fixed number of characters: 9 for a reading or an
+        # acknowledgement, 12 for the serial words and the settings.
         if command == "SERH?":
-            return "%11d\r" % (int(self.serial) // 65536)
+            return fixed(str(int(self.serial) // 65536), 12)
         if command == "SERL?":
-            return "%11d\r" % (int(self.serial) % 65536)
+            return fixed(str(int(self.serial) % 65536), 12)
         if command == "SYS?":
-            return "%+.5f\r" % (self.raw - self.zero)
+            return fixed("%+.5f" % (self.raw - self.zero), 9)
         if command == "SRAW?":
-            return "%+.5f\r" % self.raw
+            return fixed("%+.5f" % self.raw, 9)
         if command == "SZ?":
-            return "%+.5f\r" % self.zero
+            return fixed("%+.5f" % self.zero, 12)
         if command.endswith("?") and command[:-1] in self.settings:
-            return self.settings[command[:-1]] + "\r"
+            return fixed(self.settings[command[:-1]], 12)
         if command == "RST":
             self.baud = self.next_baud
             return None
@@ -88,7 +95,7 @@ class Meter:
             self.settings[name] = value
         else:
             return None
-        return "OK\r"
+        return fixed("OK", 9)
 
     def m4215(self, command):
         if command == "H":
@@ -115,7 +122,8 @@ def main():
     tty.setraw(slave)
     if os.path.lexists(args.device):
         os.remove(args.device)
-    os.symlink(os.ttyname(slave), args.device)
+    name = os.ttyname(slave)
+    os.symlink(name, args.device)
     # Only the program under test holds the port open, so what it leaves unread is lost on close.
     os.close(slave)
     print("ready", args.family, args.device, flush=True)
@@ -123,6 +131,7 @@ def main():
     signal.signal(signal.SIGTERM, lambda number, frame: sys.exit(0))
     inputs = [master, sys.stdin]
     pending = b""
+    closed = True
     try:
         while True:
             for source in select.select(inputs, [], [], 1.0)[0]:
@@ -135,8 +144,14 @@ def main():
                     continue
                 try:
                     pending += os.read(master, 1024)
+                    closed = False
                 except OSError:
-                    # No one has the port open.
+                    # No one has the port open: as on a real line, what it left unread is lost.
+                    if not closed:
+                        line = os.open(name, os.O_RDWR | os.O_NOCTTY)
+                        termios.tcflush(line, termios.TCIFLUSH)
+                        os.close(line)
+                        closed = True
                     time.sleep(0.02)
                     continue
                 while b"\r" in pending:

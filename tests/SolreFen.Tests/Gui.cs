@@ -22,11 +22,13 @@ namespace SolreFen.Tests
         public readonly string Folder;
         // Texts of every message box answered, in order.
         public readonly List<string> Boxes = new List<string>();
-        // Button to press for a box whose text contains the key; any other box gets its first button.
-        public readonly Dictionary<string, string> Answers = new Dictionary<string, string>();
+        // Each entry answers one box whose text contains its key, with the button of that text, in
+        // order; any other box gets its last button (OK, or Cancel where it offers one).
+        public readonly List<KeyValuePair<string, string>> Answers = new List<KeyValuePair<string, string>>();
         // Full path to type into the next save dialog; null cancels it.
         public string SaveAs;
         private readonly System.Windows.Forms.Timer answerer;
+        private static Gui current;
 
         public Gui(bool waitForDiscovery = true)
         {
@@ -34,6 +36,7 @@ namespace SolreFen.Tests
             Directory.CreateDirectory(Path.Combine(Folder, "Load Cells", "Coefficient Files"));
             Directory.CreateDirectory(Path.Combine(Folder, "Load Cells", "Raw Data Files"));
             Environment.CurrentDirectory = Folder;
+            current = this;
             Form = new MainForm();
             answerer = new System.Windows.Forms.Timer();
             answerer.Interval = 50;
@@ -49,7 +52,7 @@ namespace SolreFen.Tests
         public void WaitForDiscovery()
         {
             Pump(300);
-            Until(() => !Get<ProgressBar>("progressBar_comDetect").Visible, 60);
+            Until(() => !((System.Windows.Forms.Timer)Field("timer_flashDetectDevice")).Enabled, 60);
             Pump(200);
         }
 
@@ -63,9 +66,17 @@ namespace SolreFen.Tests
             return typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic).GetValue(Form);
         }
 
+        // Shows the tab that holds the button, then clicks it.
         public void Click(string name)
         {
-            Get<Button>(name).PerformClick();
+            Button button = Get<Button>(name);
+            Control page = button;
+            while (!(page is TabPage))
+            {
+                page = page.Parent;
+            }
+            Get<TabControl>("tabControl").SelectedTab = (TabPage)page;
+            button.PerformClick();
             Pump(50);
         }
 
@@ -84,7 +95,7 @@ namespace SolreFen.Tests
             Stopwatch watch = Stopwatch.StartNew();
             while (!condition())
             {
-                Assert.True(watch.Elapsed.TotalSeconds < seconds, "timed out waiting");
+                Assert.True(watch.Elapsed.TotalSeconds < seconds, "timed out waiting; boxes: " + string.Join(" | ", current.Boxes) + "; ports: " + string.Join(",", System.IO.Ports.SerialPort.GetPortNames()));
                 Application.DoEvents();
                 Thread.Sleep(5);
             }
@@ -107,9 +118,13 @@ namespace SolreFen.Tests
                 {
                     string message = (string)text.GetValue(open);
                     Boxes.Add(message);
-                    string key = Answers.Keys.FirstOrDefault(k => message.Contains(k));
+                    int answer = Answers.FindIndex(a => message.Contains(a.Key));
                     List<Button> buttons = open.Controls.OfType<Button>().ToList();
-                    Button button = key == null ? buttons.First() : buttons.First(b => b.Text == Answers[key]);
+                    Button button = answer < 0 ? buttons.Last() : buttons.First(b => b.Text == Answers[answer].Value);
+                    if (answer >= 0)
+                    {
+                        Answers.RemoveAt(answer);
+                    }
                     button.PerformClick();
                     return;
                 }
@@ -144,6 +159,18 @@ namespace SolreFen.Tests
                     yield return grandChild;
                 }
             }
+        }
+
+        public void Answer(string message, string button)
+        {
+            Answers.Add(new KeyValuePair<string, string>(message, button));
+        }
+
+        // Raises a key release on a control, as the keyboard does.
+        public void KeyUp(string name, Keys keys)
+        {
+            typeof(Control).GetMethod("OnKeyUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Get<Control>(name), new object[] { new KeyEventArgs(keys) });
+            Pump(50);
         }
 
         public void Dispose()
