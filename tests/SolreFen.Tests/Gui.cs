@@ -30,17 +30,32 @@ namespace SolreFen.Tests
         private readonly System.Windows.Forms.Timer answerer;
         private static Gui current;
 
-        public Gui(bool waitForDiscovery = true)
+        public Gui(bool waitForDiscovery = true, string coefficientFile = null)
         {
             Folder = Path.Combine(Path.GetTempPath(), "solrefen-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(Folder, "Load Cells", "Coefficient Files"));
             Directory.CreateDirectory(Path.Combine(Folder, "Load Cells", "Raw Data Files"));
+            if (coefficientFile != null)
+            {
+                File.WriteAllText(Path.Combine(Folder, "Load Cells", "Coefficient Files", "cell.mhcoeff"), coefficientFile);
+            }
             Environment.CurrentDirectory = Folder;
             current = this;
             Form = new MainForm();
             answerer = new System.Windows.Forms.Timer();
             answerer.Interval = 50;
-            answerer.Tick += delegate { Answer(); };
+            answerer.Tick += delegate
+            {
+                // An exception thrown out of a tick would break Mono's message loop for later forms.
+                try
+                {
+                    Answer();
+                }
+                catch (Exception e)
+                {
+                    Boxes.Add("answer failed: " + e.Message);
+                }
+            };
             answerer.Start();
             Form.Show();
             if (waitForDiscovery)
@@ -63,7 +78,7 @@ namespace SolreFen.Tests
 
         public object Field(string name)
         {
-            return typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic).GetValue(Form);
+            return typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Form);
         }
 
         // Shows the tab that holds the button, then clicks it.
@@ -142,7 +157,7 @@ namespace SolreFen.Tests
 
         private static ComboBox FindFileName(Form open)
         {
-            if (!open.GetType().FullName.Contains("FileDialog"))
+            if (open is MainForm || !All(open).OfType<Button>().Any(b => b.Text.Replace("&", "") == "Save"))
             {
                 return null;
             }
@@ -159,6 +174,13 @@ namespace SolreFen.Tests
                     yield return grandChild;
                 }
             }
+        }
+
+        // Shows the Live Reading tab, which takes the coefficients in.
+        public void LiveReading()
+        {
+            Get<TabControl>("tabControl").SelectedIndex = 1;
+            Pump(50);
         }
 
         public void Answer(string message, string button)
