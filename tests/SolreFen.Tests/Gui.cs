@@ -143,6 +143,12 @@ namespace SolreFen.Tests
                     button.PerformClick();
                     return;
                 }
+                if (open.Modal && open.Controls.Count == 0)
+                {
+                    Boxes.Add(open.GetType().Name);
+                    open.Close();
+                    return;
+                }
                 ComboBox fileName = FindFileName(open);
                 if (fileName != null && open.Visible)
                 {
@@ -174,6 +180,24 @@ namespace SolreFen.Tests
                     yield return grandChild;
                 }
             }
+        }
+
+        // Moves a trackbar as a user's drag does: the value changes, then Scroll is raised.
+        public void Drag(string name, int value)
+        {
+            TrackBar bar = Get<TrackBar>(name);
+            bar.Value = value;
+            typeof(TrackBar).GetMethod("OnScroll", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bar, new object[] { EventArgs.Empty });
+            Pump(50);
+        }
+
+        public string Save(string name, string button)
+        {
+            SaveAs = Path.Combine(Folder, name);
+            Click(button);
+            Until(() => SaveAs == null, 10);
+            Pump(200);
+            return File.ReadAllText(Path.Combine(Folder, name)).Replace("\r", "");
         }
 
         // Shows the Live Reading tab, which takes the coefficients in.
