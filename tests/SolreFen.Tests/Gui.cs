@@ -221,6 +221,8 @@ namespace SolreFen.Tests
 
         public void Dispose()
         {
+            // A scan still running would report to a form that is gone.
+            Until(() => !((System.Windows.Forms.Timer)Field("timer_flashDetectDevice")).Enabled, 60);
             foreach (System.IO.Ports.SerialPort port in new[] { "serialPort", "serialPort2" }.Select(n => (System.IO.Ports.SerialPort)Field(n)))
             {
                 port.Close();
