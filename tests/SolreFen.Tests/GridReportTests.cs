@@ -174,7 +174,7 @@ namespace SolreFen.Tests
                 string csv = gui.Save("report.csv", "button_exportData");
                 Assert.StartsWith("Run 1 Force Applied,Unit Under Test Reading,Run 2 Force Applied,", csv);
                 Assert.Contains("\n100 lbs ,101 kg ,200 lbs ,201 kg ,300 lbs ,301 kg \n", csv);
-                Assert.Contains("Exception Occured while releasing object", gui.Boxes.Last(b => b.StartsWith("Exception")));
+                Assert.Contains(gui.Boxes, b => b.StartsWith("Exception Occured while releasing object"));
 
                 compression.Checked = false;
                 tension.Checked = true;

@@ -30,14 +30,15 @@ namespace SolreFen.Tests
         private readonly System.Windows.Forms.Timer answerer;
         private static Gui current;
 
-        public Gui(bool waitForDiscovery = true, string coefficientFile = null)
+        // Coefficient files are written before the form opens, as cell, cell1, cell2 and so on.
+        public Gui(bool waitForDiscovery = true, params string[] coefficientFiles)
         {
             Folder = Path.Combine(Path.GetTempPath(), "solrefen-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(Folder, "Load Cells", "Coefficient Files"));
             Directory.CreateDirectory(Path.Combine(Folder, "Load Cells", "Raw Data Files"));
-            if (coefficientFile != null)
+            for (int i = 0; i < coefficientFiles.Length; i++)
             {
-                File.WriteAllText(Path.Combine(Folder, "Load Cells", "Coefficient Files", "cell.mhcoeff"), coefficientFile);
+                File.WriteAllText(Path.Combine(Folder, "Load Cells", "Coefficient Files", "cell" + (i == 0 ? "" : i.ToString()) + ".mhcoeff"), coefficientFiles[i]);
             }
             Environment.CurrentDirectory = Folder;
             current = this;

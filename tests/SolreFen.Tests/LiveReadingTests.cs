@@ -114,16 +114,11 @@ namespace SolreFen.Tests
                 { 0.2248089, 0.101972, 1, 0.001 },
                 { 224.8089, 101.97162, 1000, 1 },
             };
-            using (Gui gui = new Gui(false))
+            using (Gui gui = new Gui(false, units.Select(u => u + "\n1,1\n").ToArray()))
             {
                 for (int b = 0; b < 4; b++)
                 {
-                    System.IO.File.WriteAllText(System.IO.Path.Combine(gui.Folder, "Load Cells", "Coefficient Files", units[b] + ".mhcoeff"), units[b] + "\n1,1\n");
-                }
-                typeof(MainForm).GetMethod("Initialize_LoadCells", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(gui.Form, new object[] { "" });
-                for (int b = 0; b < 4; b++)
-                {
-                    gui.Get<ComboBox>("comboBox_loadCellSelect").SelectedItem = units[b];
+                    gui.Get<ComboBox>("comboBox_loadCellSelect").SelectedItem = "cell" + (b == 0 ? "" : b.ToString());
                     for (int t = 0; t < 4; t++)
                     {
                         ComboBox target = gui.Get<ComboBox>("comboBox_forceUnits");

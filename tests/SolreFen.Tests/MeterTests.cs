@@ -55,7 +55,6 @@ namespace SolreFen.Tests
             using (new Meter("DSC", 21, "196708", 1.25, 19200))
             using (Gui gui = new Gui())
             {
-                Assert.True(gui.Boxes.Count(b => b.StartsWith("Devices FOUND!")) == 1, string.Join(" | ", gui.Boxes));
                 string summary = gui.Boxes.Single(b => b.StartsWith("Devices FOUND!"));
                 Assert.Contains("HADI (S/N: #104857) on /dev/ttyUSB20 @ 9600", summary);
                 Assert.Contains("DSC (S/N: #196708) on /dev/ttyUSB21 @ 19200", summary);
