@@ -581,9 +581,10 @@ namespace SolreFen
 
             //Close file and end
             fileReader.Close();
-            // baseUnit is taken after the file is read, so later unit conversions start from the
-            // file's unit.
+            // baseUnit is taken after the file is read, and the shown unit's conversion is worked
+            // out again from the file's unit.
             baseUnit = comboBox_coeffForceUnits.SelectedIndex;
+            comboBox_forceUnits_SelectedIndexChanged(comboBox_forceUnits, null);
         } //End of coefficient file change logic
 
         // Event handler for coefficient file two change.  calls updating logic
@@ -628,6 +629,7 @@ namespace SolreFen
             //Close file and end
             fileReader.Close();
             baseUnit2 = comboBox_coeffForceUnits2.SelectedIndex;
+            comboBox_forceUnits_SelectedIndexChanged2(comboBox_forceUnits2, null);
         } //End of coefficient file change logic
 
         //Clears textbox and locks for changes.  Essentially a power off or cancel button

@@ -293,9 +293,8 @@ namespace SolreFen
                     // throws.
                     port.Close();
 
-                    // RunWorkerAsync returns at once, so the finally below runs while the worker
-                    // may be opening the same port. The worker reopens it by itself, and nothing
-                    // stops the two from overlapping.
+                    // RunWorkerAsync returns at once and the worker reopens the port by itself:
+                    // from here the worker owns it, so only the error path below closes it.
                     worker.RunWorkerAsync(port);
                 }
                 catch (Exception ex)
@@ -305,9 +304,6 @@ namespace SolreFen
                                 , System.Windows.Forms.MessageBoxIcon.Hand);
                     panel_resetMeter.Visible = false;
                     panel_resetMeter.Hide();
-                }
-                finally
-                {
                     port.Close();
                 }
 

@@ -57,6 +57,24 @@ namespace SolreFen.Tests
         }
 
         [Fact]
+        public void AFilesUnitIsAppliedAtOnceOnEitherMeter()
+        {
+            using (new Meter("HADI", 20, "104857", 1.2345))
+            using (Gui gui = new Gui(true, "kg\n0,0\n100,-100\n0,0\n0,0\n0,0\n0,0\n"))
+            {
+                foreach (string panel in new[] { "", "2" })
+                {
+                    Assert.Equal("lbs", gui.Get<ComboBox>("comboBox_forceUnits" + panel).Text);
+                    gui.Get<TabControl>("tabControl").SelectedIndex = 0;
+                    Load(gui, panel);
+                    gui.Click("button_enableRead" + panel);
+                    Shows(gui, "textBox_meterReadingEngingeeringUnits" + panel, "272.16 lbs");
+                    gui.Click("button_holdRead" + panel);
+                }
+            }
+        }
+
+        [Fact]
         public void TheUnitUnderTestUsesItsOwnUnitsWarnsOfOverloadAndTares()
         {
             using (Meter meter = new Meter("DSC", 21, "196708", 1.25, 19200))
