@@ -157,14 +157,15 @@ namespace SolreFen
             temp = 0;
             int prev = previousDataPoints;
 
-            for (i = 0; i < dataGridView_liveReading.ColumnCount; i++)
+            for (i = 0; i < Math.Max(dataGridView_liveReading.ColumnCount, dataGridView_TensionReport.ColumnCount); i++)
             {
                 // Only rows at or beyond the new trackbar value are checked, because those are the
                 // only rows a shrink would drop. When the value grows, this loop does not run.
                 for (k = trackBar_dataPoints.Value; k < dataGridView_liveReading.Rows.Count; k++)
                 {
-                    //Check for data in rows that would be removed
-                    if (dataGridView_liveReading.Rows[k].Cells[i].Value != null)
+                    //Check for data in rows that would be removed, in each of the three grids trimmed below
+                    if ((i < dataGridView_liveReading.ColumnCount && (dataGridView_liveReading.Rows[k].Cells[i].Value != null || dataGridView_liveReading2.Rows[k].Cells[i].Value != null))
+                        || (i < dataGridView_TensionReport.ColumnCount && dataGridView_TensionReport.Rows[k].Cells[i].Value != null))
                     {
                         // The warning is shown at most once per scroll, because temp breaks both
                         // loops after the first non-empty cell is found.
@@ -230,6 +231,11 @@ namespace SolreFen
         // Refresh events manually with user.  Useful for automatic connections to register on PC.
         private void button_refreshPorts_Click(object sender, System.EventArgs e)
         {
+            // A scan still running fills the lists itself when it ends.
+            if (backgroundWorker1.IsBusy)
+            {
+                return;
+            }
             //Clear the selection boxes
             comboBox_baudRate.Items.Clear();
             // All eight meter lists are cleared together, so the parallel indices stay aligned
@@ -420,12 +426,12 @@ namespace SolreFen
                     myWriter.WriteLine(comboBox_coeffForceUnits.Text);
 
                     //Iterate through the coefficient arrays
-                    for (i = 0; i < compression_Coeffs.Length; i++)
+                    for (i = 0; i < Math.Max(compression_Coeffs.Length, tension_Coeffs.Length); i++)
                     {
                         // Each line is written as "compression,tension" at the same index, which
-                        // is the format the load handler splits. The loop length follows the
-                        // compression lines, so the tension box needs at least that many lines.
-                        myWriter.WriteLine(compression_Coeffs[i] + "," + tension_Coeffs[i]);
+                        // is the format the load handler splits. The loop runs to the longer box,
+                        // and the shorter one's side of the extra lines is left empty.
+                        myWriter.WriteLine((i < compression_Coeffs.Length ? compression_Coeffs[i] : "") + "," + (i < tension_Coeffs.Length ? tension_Coeffs[i] : ""));
                     }
                     myWriter.Close();
                     myStream.Close();
@@ -496,9 +502,9 @@ namespace SolreFen
                     myWriter.WriteLine(comboBox_coeffForceUnits2.Text);
 
                     //Iterate through the coefficient arrays
-                    for (i = 0; i < compression_Coeffs2.Length; i++)
+                    for (i = 0; i < Math.Max(compression_Coeffs2.Length, tension_Coeffs2.Length); i++)
                     {
-                        myWriter.WriteLine(compression_Coeffs2[i] + "," + tension_Coeffs2[i]);
+                        myWriter.WriteLine((i < compression_Coeffs2.Length ? compression_Coeffs2[i] : "") + "," + (i < tension_Coeffs2.Length ? tension_Coeffs2[i] : ""));
                     }
                     myWriter.Close();
                     myStream.Close();

@@ -449,11 +449,12 @@ namespace SolreFen
             int prog = 0;
             string buffer = null;
 
-            // Cancellation is checked here, before any port is opened. Once the loop starts, every
-            // probe runs to the end.
+            // Cancellation is checked here, before any port is opened, and ends the scan at once.
+            // Once the loop starts, every probe runs to the end.
             if (worker.CancellationPending)
             {
                 e.Cancel = true;
+                return null;
             }
 
             // The array starts empty. If no port answers, an empty array is returned, and
@@ -704,27 +705,35 @@ namespace SolreFen
             serialPort.BaudRate = baudrate;
             serialPort.ReadTimeout = 300; // 300ms on the read timeout
 
-            // There is no try block here, so a failed open or a read timeout after 300 ms reaches
-            // the caller with the port possibly still open.
-            serialPort.Open();
-            // Write a string 
-            serialPort.Write(hello);
-
-            respone = serialPort.ReadLine();
-
-            // This takes six characters starting at index 6 and compares them to "Load B". A reply
-            // shorter than 12 characters throws ArgumentOutOfRangeException.
-            subString = respone.Substring(6, 6); // skip the 001B>  text
-
-            if (subString == "Load B")
+            // A failed open or a read timeout after 300 ms still reaches the caller, but the
+            // shared port is closed first so that the next probe can reopen it.
+            try
             {
-                serialPort.Close();
-                return true;
+                serialPort.Open();
+                // Write a string 
+                serialPort.Write(hello);
+
+                respone = serialPort.ReadLine();
+
+                // This takes six characters starting at index 6 and compares them to "Load B". A reply
+                // shorter than 12 characters throws ArgumentOutOfRangeException.
+                subString = respone.Substring(6, 6); // skip the 001B>  text
+
+                if (subString == "Load B")
+                {
+                    serialPort.Close();
+                    return true;
+                }
+                else
+                {
+                    serialPort.Close();
+                    return false;
+                }
             }
-            else
+            catch (Exception)
             {
                 serialPort.Close();
-                return false;
+                throw;
             }
         }
 
@@ -801,8 +810,7 @@ namespace SolreFen
             serialPort.BaudRate = baudrate;
             serialPort.ReadTimeout = 300; // 300ms on the read timeout
             // The buffer is sized to exactly 12 chars because each Read below asks for up to 12.
-            // Read may return fewer characters, and the rest of the buffer keeps whatever it held
-            // before.
+            // Read may return fewer characters, and the rest of the buffer stays '\0'.
             Array.Resize<char>(ref respone, 12); // ensures buffer is >= 12 
 
             try
@@ -819,6 +827,8 @@ namespace SolreFen
                 // an integer. If it does not, a FormatException goes to the catch block and the
                 // probe returns null.
                 int a = System.Convert.ToInt32(respone_string);
+                // Cleared so that a shorter second reply leaves none of the first one behind.
+                Array.Clear(respone, 0, 12);
 
                 serialPort.Write(serialLow);
                 Thread.Sleep(40);
@@ -831,7 +841,7 @@ namespace SolreFen
 
                 // The high word is scaled by 65536 and the low word is added. For example, a = 3
                 // and b = 100 give 3 * 65536 + 100 = 196708.
-                converted_value = System.Convert.ToString((a * 65536) + b);
+                converted_value = System.Convert.ToString(((long)a * 65536) + b);
 
                 return (converted_value); // return the serial number of the LDU
             }
@@ -937,7 +947,7 @@ namespace SolreFen
             }
 
             // if space bar is hit, capture the readings
-            if (e.KeyCode == Keys.Space && !dataGridView_liveReading.SelectedCells[0].IsInEditMode)
+            if (e.KeyCode == Keys.Space && (dataGridView_liveReading.SelectedCells.Count == 0 || !dataGridView_liveReading.SelectedCells[0].IsInEditMode))
             {
                 // Focus is moved off the grid before capturing, so the key is not also handled by
                 // the grid.

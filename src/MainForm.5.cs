@@ -328,8 +328,14 @@ namespace SolreFen
 						{
 							// Errors from saving, exporting or releasing are shown here, so the
 							// outer catch only sees failures from the dialog or from building the
-							// sheet.
+							// sheet. The unsaved workbook is closed and Excel shut down and
+							// released, as after a save.
 							MessageBox.Show (ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+							excelBook.Close(false, missingValue, missingValue);
+							excelApp.Quit();
+							releaseObject(excelSheet);
+							releaseObject(excelBook);
+							releaseObject(excelApp);
 						}
 
 					} // end of if (saveFileDialog.ShowDialog() == DialogResult.OK)
@@ -505,6 +511,8 @@ namespace SolreFen
 
 		private void textBox2_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 		{
+			// The stability range takes the same positive numbers as the stability window.
+			textBox3_Validating(sender, e);
 		}
 
 		private void textBox3_Validating(object sender, System.ComponentModel.CancelEventArgs e)
@@ -612,6 +620,13 @@ namespace SolreFen
 				// for loop that just defines loads as suppose to capturing them
 				if (dgvRow.Cells[0].Value != null && dgvRow.Cells[0].Value != string.Empty)
 				{
+					double number;
+					if (!double.TryParse(dgvRow.Cells[0].Value.ToString(), out number))
+					{
+						MessageBox.Show("The load in row " + (dgvRow.Index + 1) + " is not a number.");
+						loads.Clear();
+						return;
+					}
 					// Zero loads are not queued for capture but are still copied to grid 2, so the
 					// load column of both grids stays row-for-row identical.
 					if (Convert.ToDouble(dgvRow.Cells[0].Value) != 0)
@@ -773,11 +788,21 @@ namespace SolreFen
 					}
 				}
 
-				// save the Excel values in the .xls format
-				excelBook.SaveAs(saveFileDialog.FileName, Excel.XlFileFormat.xlWorkbookNormal, missingValue, missingValue, missingValue, missingValue, Excel.XlSaveAsAccessMode.xlExclusive, missingValue, missingValue, missingValue,missingValue, missingValue);
+				try
+				{
+					// save the Excel values in the .xls format
+					excelBook.SaveAs(saveFileDialog.FileName, Excel.XlFileFormat.xlWorkbookNormal, missingValue, missingValue, missingValue, missingValue, Excel.XlSaveAsAccessMode.xlExclusive, missingValue, missingValue, missingValue,missingValue, missingValue);
 
-				// close the workbook
-				excelBook.Close(true, missingValue, missingValue);
+					// close the workbook
+					excelBook.Close(true, missingValue, missingValue);
+				}
+				catch (Exception ex)
+				{
+					// A file that cannot be written is reported, and the unsaved workbook is closed
+					// so that Excel is still shut down and released below.
+					excelBook.Close(false, missingValue, missingValue);
+					MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				}
 
 
 
@@ -864,11 +889,21 @@ namespace SolreFen
 					}
 				}
 
-				// save the Excel values in the .xls format
-				excelBook.SaveAs(saveFileDialog.FileName, Excel.XlFileFormat.xlWorkbookNormal, missingValue, missingValue, missingValue, missingValue, Excel.XlSaveAsAccessMode.xlExclusive, missingValue, missingValue, missingValue,missingValue, missingValue);
+				try
+				{
+					// save the Excel values in the .xls format
+					excelBook.SaveAs(saveFileDialog.FileName, Excel.XlFileFormat.xlWorkbookNormal, missingValue, missingValue, missingValue, missingValue, Excel.XlSaveAsAccessMode.xlExclusive, missingValue, missingValue, missingValue,missingValue, missingValue);
 
-				// close the workbook
-				excelBook.Close(true, missingValue, missingValue);
+					// close the workbook
+					excelBook.Close(true, missingValue, missingValue);
+				}
+				catch (Exception ex)
+				{
+					// A file that cannot be written is reported, and the unsaved workbook is closed
+					// so that Excel is still shut down and released below.
+					excelBook.Close(false, missingValue, missingValue);
+					MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				}
 
 				// shut down Excel
 				excelApp.Quit();
@@ -898,8 +933,8 @@ namespace SolreFen
 			// turn on read liveReading1 power if it's down
 			if (!timer_readSerial.Enabled) 
 			{ 
-				// Any failure while starting the read or tare is swallowed here. If it throws
-				// before the assignment, the timer stays disabled and capture still runs below.
+				// A failure while starting the read or tare is shown, and the capture is not run
+				// without live readings or a fresh zero.
 				try 
 				{
 					enable_read_Click(null, null);
@@ -907,7 +942,10 @@ namespace SolreFen
 					timer_readSerial.Enabled = true;
 				}
 				catch (Exception excc) 
-				{ // intentionally blank
+				{
+					MessageBox.Show(excc.Message, "Port Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					trackBar_refreshSpeed.Value = speed;
+					return;
 				}
 			}
 			else 
@@ -927,7 +965,10 @@ namespace SolreFen
 					timer_readSerial2.Enabled = true;
 				}
 				catch (Exception excc) 
-				{ // intentionally blank
+				{
+					MessageBox.Show(excc.Message, "Port Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					trackBar_refreshSpeed.Value = speed;
+					return;
 				}
 			}
 			else 

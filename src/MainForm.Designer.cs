@@ -1594,6 +1594,7 @@ namespace SolreFen
             this.textBox2.Name = "textBox2";
             this.textBox2.Size = new System.Drawing.Size(80, 20);
             this.textBox2.TabIndex = 14;
+            this.textBox2.Validating += new System.ComponentModel.CancelEventHandler(this.textBox2_Validating);
             this.textBox2.Validated += new System.EventHandler(this.textBox2_Validated);
             // 
             // linkLabel6
@@ -2549,7 +2550,7 @@ namespace SolreFen
                         } else if (i == trackBar_dataPoints.Value - 1) {
                             dataGridView_liveReading.Rows[i - 1].Cells[0].Value = Math.Round(Math.Round(max_Load * 0.4) / 10) * 10;
                         } else {
-                            dataGridView_liveReading.Rows[i - 1].Cells[0].Value = Math.Round(Math.Round((double)(max_Load / (trackBar_dataPoints.Value - 3))) * (i - 1) / 10) * 10;
+                            dataGridView_liveReading.Rows[i - 1].Cells[0].Value = Math.Round(Math.Round((double)max_Load / (trackBar_dataPoints.Value - 3)) * (i - 1) / 10) * 10;
                         }
                     }
                 }

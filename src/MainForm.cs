@@ -42,11 +42,15 @@ namespace SolreFen
             this.comboBox_loadCellSelect.SelectedIndexChanged -= new EventHandler(this.comboBox_loadCellSelect_SelectedIndexChanged);
             this.tabControl.SelectedIndexChanged -= new EventHandler(this.tabPage_liveReading_Click);
             this.button_discardCoeffs.Click -= new EventHandler(this.button2_Click_1);
+            this.button_discardCoeffs2.Click -= new EventHandler(this.button2_Click_two);
             this.button_saveCoeffs.Click -= new EventHandler(this.button1_Click_1);
+            this.button_saveCoeffs2.Click -= new EventHandler(this.button1_Click_two);
             this.button_refreshPorts.Click -= new EventHandler(this.button_refreshPorts_Click);
             this.textBox_coeffFile.TextChanged -= new EventHandler(this.textBox_coeffFile_TextChanged);
             this.button_coeffUpdate.Click -= new EventHandler(this.button2_Click);
+            this.button_coeffUpdate2.Click -= new EventHandler(this.button2_Click2);
             this.button_newLoadCell.Click -= new EventHandler(this.button_new_Click);
+            this.button_newLoadCell2.Click -= new EventHandler(this.button_new_Click2);
             this.button_liveReading.Click -= new EventHandler(this.button_liveReading_Click_1);
             this.comboBox_meterSelect.SelectedIndexChanged -= new EventHandler(this.comboBox_meterSelect_SelectedIndexChanged);
             this.button_clearData.Click -= new EventHandler(this.button1_Click_2);
@@ -301,9 +305,10 @@ namespace SolreFen
                     }
                 case 1:
                     double Percent_range;
-                    // The band is scaled by the target itself, so a target of 0 gives a zero-width
-                    // band and only an exact match passes.
-                    Percent_range = (targetReading * (range_value / 100d));
+                    // The band is scaled by the target's size, so a negative (compression) target
+                    // gets the same width as a positive one, and a target of 0 gives a zero-width
+                    // band where only an exact match passes.
+                    Percent_range = (Math.Abs(targetReading) * (range_value / 100d));
 
                     //Percent, this was the other that we used, we need to find the reading and target reading.
                     if (reading >= targetReading - Percent_range && reading <= targetReading + Percent_range)
@@ -385,11 +390,22 @@ namespace SolreFen
 
             if (comboBox_meterSelect.Text == "HADI")
             {
-                //Just in case we had an issue, hopefully this 'weird' line of code will fix it.
-                serialPort.Write("GN\r");
-                //This reads only until we reach the "\r" character.
+                try
+                {
+                    //Just in case we had an issue, hopefully this 'weird' line of code will fix it.
+                    serialPort.Write("GN\r");
+                    //This reads only until we reach the "\r" character.
 
-                Dataread = serialPort.ReadTo("\r");
+                    Dataread = serialPort.ReadTo("\r");
+                }
+                catch (Exception ex)
+                {
+                    // A meter that is unplugged, or silent past the read timeout, stops the reading
+                    // with the port's error instead of failing again on every tick.
+                    disable_read_Click(null, null);
+                    MessageBox.Show(ex.Message, "Port Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
 
                 //Then we need to get a substring. Because the hadi outputs b??? require a substring.
                 textBox_direcMeterReading.Text = Dataread.Substring(1, Dataread.Length - 1);
@@ -416,15 +432,24 @@ namespace SolreFen
                 //We can just read a line because \r is the delimiter on this output, right?
                 direc_serialHADI = new char[1];
                 direc_serialHADI[0] = ' ';//Hopefully our option is a space.
-                if (comboBox_meterSerial.Text.Split(direc_serialHADI)[2] == "B")//On the off chance we're measuring cylinders and not loadcells, it throws an off set since the meter isnt tared.
+                try
                 {
-                    serialPort.Write("@001V03081\r");
+                    if (comboBox_meterSerial.Text.Split(direc_serialHADI)[2] == "B")//On the off chance we're measuring cylinders and not loadcells, it throws an off set since the meter isnt tared.
+                    {
+                        serialPort.Write("@001V03081\r");
+                    }
+                    else
+                    {
+                        serialPort.Write("@001V00081\r");
+                    }
+                    Dataread = serialPort.ReadLine();
                 }
-                else
+                catch (Exception ex)
                 {
-                    serialPort.Write("@001V00081\r");
+                    disable_read_Click(null, null);
+                    MessageBox.Show(ex.Message, "Port Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
                 }
-                Dataread = serialPort.ReadLine();
 
                 //We grant 13 spaces in our serial output for the value, plus a null character.
                 textBox_direcMeterReading.Text = Dataread.Substring(Dataread.Length - 13);
@@ -454,10 +479,19 @@ namespace SolreFen
             if (comboBox_meterSelect.Text == "DSC")
             {
                 Array.Resize(ref direc_serial, 12);
-                //Lets spell this out for someone who's unfamiliar with the DSC serial command structure for reading raw values.
-                serialPort.Write("!001:SYS?\r");
+                try
+                {
+                    //Lets spell this out for someone who's unfamiliar with the DSC serial command structure for reading raw values.
+                    serialPort.Write("!001:SYS?\r");
                 
-                serialPort.Read(direc_serial, 0, 9);
+                    serialPort.Read(direc_serial, 0, 9);
+                }
+                catch (Exception ex)
+                {
+                    disable_read_Click(null, null);
+                    MessageBox.Show(ex.Message, "Port Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
 
                 port = new string(direc_serial);
 
@@ -561,11 +595,22 @@ namespace SolreFen
 
             if (comboBox_meterSelect2.Text == "HADI")
             {
-                //Just in case we had an issue, hopefully this 'weird' line of code will fix it.
-                serialPort2.Write("GN\r");
-                //This reads only until we reach the "\r" character.
+                try
+                {
+                    //Just in case we had an issue, hopefully this 'weird' line of code will fix it.
+                    serialPort2.Write("GN\r");
+                    //This reads only until we reach the "\r" character.
 
-                Dataread = serialPort2.ReadTo("\r");
+                    Dataread = serialPort2.ReadTo("\r");
+                }
+                catch (Exception ex)
+                {
+                    // A meter that is unplugged, or silent past the read timeout, stops the reading
+                    // with the port's error instead of failing again on every tick.
+                    disable_read_Click2(null, null);
+                    MessageBox.Show(ex.Message, "Port Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
 
                 //Then we need to get a substring. Because the hadi outputs b??? require a substring.
                 textBox_direcMeterReading2.Text = Dataread.Substring(1, Dataread.Length - 1);
@@ -596,18 +641,27 @@ namespace SolreFen
                 //We can just read a line because \r is the delimiter on this output, right?
                 direc_serialHADI = new char[1];
                 direc_serialHADI[0] = ' ';//Hopefully our option is a space.
-                // Token 2 of the space-separated meter serial text chooses the read command. "B"
-                // selects a different command from the other values. If the text has fewer than
-                // three tokens, this index throws.
-                if (comboBox_meterSerial2.Text.Split(direc_serialHADI)[2] == "B")//On the off chance we're measuring cylinders and not loadcells, it throws an off set since the meter isnt tared.
+                try
                 {
-                    serialPort2.Write("@001V03081\r");
+                    // Token 2 of the space-separated meter serial text chooses the read command. "B"
+                    // selects a different command from the other values. If the text has fewer than
+                    // three tokens, this index throws and the reading stops as below.
+                    if (comboBox_meterSerial2.Text.Split(direc_serialHADI)[2] == "B")//On the off chance we're measuring cylinders and not loadcells, it throws an off set since the meter isnt tared.
+                    {
+                        serialPort2.Write("@001V03081\r");
+                    }
+                    else
+                    {
+                        serialPort2.Write("@001V00081\r");
+                    }
+                    Dataread = serialPort2.ReadLine();
                 }
-                else
+                catch (Exception ex)
                 {
-                    serialPort2.Write("@001V00081\r");
+                    disable_read_Click2(null, null);
+                    MessageBox.Show(ex.Message, "Port Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
                 }
-                Dataread = serialPort2.ReadLine();
 
                 //We grant 13 spaces in our serial output for the value, plus a null character.
                 textBox_direcMeterReading2.Text = Dataread.Substring(Dataread.Length - 13);
@@ -640,10 +694,19 @@ namespace SolreFen
                 // therefore carries trailing NUL characters, and only the first 8 characters are
                 // shown.
                 Array.Resize(ref direc_serial, 12);
-                //Lets spell this out for someone who's unfamiliar with the DSC serial command structure for reading raw values.
-                serialPort2.Write("!001:SYS?\r");
+                try
+                {
+                    //Lets spell this out for someone who's unfamiliar with the DSC serial command structure for reading raw values.
+                    serialPort2.Write("!001:SYS?\r");
                 
-                serialPort2.Read(direc_serial, 0, 9);
+                    serialPort2.Read(direc_serial, 0, 9);
+                }
+                catch (Exception ex)
+                {
+                    disable_read_Click2(null, null);
+                    MessageBox.Show(ex.Message, "Port Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
 
                 port = new string(direc_serial);
 
@@ -758,56 +821,69 @@ namespace SolreFen
                 // afterwards, so the port's open state is the same before and after a click.
                 if (!serialPort.IsOpen)
                 {
+                    // The port takes the chosen meter's baud rate and the reading's timeout, as
+                    // Enable Reading sets them, so a tare before any reading talks at the right
+                    // speed and gives up on a silent meter.
+                    serialPort.BaudRate = Convert.ToInt32(comboBox_baudRate.Text);
+                    serialPort.ReadTimeout = 3000;
                     serialPort.Open();
-                    if (comboBox_meterSelect.Text == "HADI")
+                    try
                     {
+                        if (comboBox_meterSelect.Text == "HADI")
+                        {
 
-                        // HADI tares with SZ. After a 50 ms wait, both buffers are discarded, so
-                        // the meter's reply to the tare is not left for the next reading to pick
-                        // up.
-                        serialPort.Write("SZ\r");
+                            // HADI tares with SZ. After a 50 ms wait, both buffers are discarded, so
+                            // the meter's reply to the tare is not left for the next reading to pick
+                            // up.
+                            serialPort.Write("SZ\r");
                         
-                        Thread.Sleep(50);
-                        serialPort.DiscardInBuffer();
-                        serialPort.DiscardOutBuffer();
-                    }
-                    else if (comboBox_meterSelect.Text == "M4215")
-                    {
+                            Thread.Sleep(50);
+                            serialPort.DiscardInBuffer();
+                            serialPort.DiscardOutBuffer();
+                        }
+                        else if (comboBox_meterSelect.Text == "M4215")
+                        {
                         
-                        // For the M4215, the reply is read off the port so that it is not mistaken
-                        // for a reading later. The value itself is not used.
-                        serialPort.Write("@001R1000000\r");
-                        count = serialPort.ReadLine();
+                            // For the M4215, the reply is read off the port so that it is not mistaken
+                            // for a reading later. The value itself is not used.
+                            serialPort.Write("@001R1000000\r");
+                            count = serialPort.ReadLine();
 
+                        }
+                        else if (comboBox_meterSelect.Text == "DSC")
+                        {
+                            Array.Resize(ref serialtare, 9);
+                            //Lets spell this out for someone who's unfamiliar with the DSC serial command structure for reading raw values.
+                            serialPort.Write("!001:SRAW?\r");
+
+                            //Just in case the port didnt close silently last time
+                            Thread.Sleep(40);
+                            // For the DSC, the current raw value (9 characters) is read back and then
+                            // sent as the zero point with SZ=. The 40 ms sleeps give the meter time to
+                            // answer before Read, which returns only what has already arrived.
+                            serialPort.Read(serialtare, 0, 9);
+
+                            port = new string(serialtare);
+
+                            tare_string = "!001:SZ=" + port + "\r";
+
+                            serialPort.Write(tare_string);
+
+                            Thread.Sleep(40);
+
+                            // This reads the acknowledgement to the SZ command before the port is
+                            // closed. The text is not inspected.
+                            serialPort.Read(serialtare, 0, 9);
+
+                            port = new string(serialtare);
+                        }
                     }
-                    else if (comboBox_meterSelect.Text == "DSC")
+                    finally
                     {
-                        Array.Resize(ref serialtare, 9);
-                        //Lets spell this out for someone who's unfamiliar with the DSC serial command structure for reading raw values.
-                        serialPort.Write("!001:SRAW?\r");
-
-                        //Just in case the port didnt close silently last time
-                        Thread.Sleep(40);
-                        // For the DSC, the current raw value (9 characters) is read back and then
-                        // sent as the zero point with SZ=. The 40 ms sleeps give the meter time to
-                        // answer before Read, which returns only what has already arrived.
-                        serialPort.Read(serialtare, 0, 9);
-
-                        port = new string(serialtare);
-
-                        tare_string = "!001:SZ=" + port + "\r";
-
-                        serialPort.Write(tare_string);
-
-                        Thread.Sleep(40);
-
-                        // This reads the acknowledgement to the SZ command before the port is
-                        // closed. The text is not inspected.
-                        serialPort.Read(serialtare, 0, 9);
-
-                        port = new string(serialtare);
+                        // The port opened for the tare is closed even when the meter does not answer,
+                        // so that a later Enable Reading can open it again.
+                        serialPort.Close();
                     }
-                serialPort.Close();
                 }
                 else
                 {
@@ -881,46 +957,56 @@ namespace SolreFen
             if (!serialPort2.IsOpen)
             {
                 
+                serialPort2.BaudRate = Convert.ToInt32(comboBox_baudRate2.Text);
+                serialPort2.ReadTimeout = 3000;
                 serialPort2.Open();
-                if (comboBox_meterSelect2.Text == "HADI")
+                try
                 {
+                    if (comboBox_meterSelect2.Text == "HADI")
+                    {
 
-                    serialPort2.Write("SZ\r");
+                        serialPort2.Write("SZ\r");
                     
-                    Thread.Sleep(50);
-                    serialPort2.DiscardInBuffer();
-                    serialPort2.DiscardOutBuffer();
-                }
-                else if (comboBox_meterSelect2.Text == "M4215")
-                {
+                        Thread.Sleep(50);
+                        serialPort2.DiscardInBuffer();
+                        serialPort2.DiscardOutBuffer();
+                    }
+                    else if (comboBox_meterSelect2.Text == "M4215")
+                    {
                     
-                    serialPort2.Write("@001R1000000\r");
-                    count = serialPort2.ReadLine();
+                        serialPort2.Write("@001R1000000\r");
+                        count = serialPort2.ReadLine();
 
+                    }
+                    else if (comboBox_meterSelect2.Text == "DSC")
+                    {
+                        Array.Resize(ref serialtare, 9);
+                        //Lets spell this out for someone who's unfamiliar with the DSC serial command structure for reading raw values.
+                        serialPort2.Write("!001:SRAW?\r");
+
+                        //Just in case the port didnt close silently last time
+                        Thread.Sleep(40);
+                        serialPort2.Read(serialtare, 0, 9);
+
+                        port = new string(serialtare);
+
+                        tare_string = "!001:SZ=" + port + "\r";
+
+                        serialPort2.Write(tare_string);
+
+                        Thread.Sleep(40);
+
+                        serialPort2.Read(serialtare, 0, 9);
+
+                        port = new string(serialtare);
+                    }
                 }
-                else if (comboBox_meterSelect2.Text == "DSC")
+                finally
                 {
-                    Array.Resize(ref serialtare, 9);
-                    //Lets spell this out for someone who's unfamiliar with the DSC serial command structure for reading raw values.
-                    serialPort2.Write("!001:SRAW?\r");
-
-                    //Just in case the port didnt close silently last time
-                    Thread.Sleep(40);
-                    serialPort2.Read(serialtare, 0, 9);
-
-                    port = new string(serialtare);
-
-                    tare_string = "!001:SZ=" + port + "\r";
-
-                    serialPort2.Write(tare_string);
-
-                    Thread.Sleep(40);
-
-                    serialPort2.Read(serialtare, 0, 9);
-
-                    port = new string(serialtare);
+                    // The port opened for the tare is closed even when the meter does not answer,
+                    // so that a later Enable Reading can open it again.
+                    serialPort2.Close();
                 }
-                serialPort2.Close();
             }
             else
             {
@@ -1220,10 +1306,14 @@ namespace SolreFen
             try
             {
                 // Convert.ToInt32 throws on baud text that is not numeric. That error, and any
-                // rejected port name, is shown through the catch below.
+                // port that does not open, is shown through the catch below.
                 sp = new SerialPort(comboBox_comPort.Text, Convert.ToInt32(comboBox_baudRate.Text));
-                if (sp.IsOpen != true)
+                // Only opening the port tells: Open throws when the port is missing or held by
+                // another program, and a port that opens is closed again at once.
+                sp.Open();
+                if (sp.IsOpen == true)
                 {
+                    sp.Close();
                     MessageBox.Show("Port " + comboBox_comPort.Text + " is available for communication.", "Serial", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 else

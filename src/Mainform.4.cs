@@ -148,11 +148,11 @@ namespace SolreFen
                     port.Write("CE" + data_string + "\r");
                     System.Threading.Thread.Sleep(50);
 
-                    // The replies to CE and CS are not read; only the reply after BR is taken as
-                    // the baud-rate result, so any earlier unread bytes can be what ReadTo returns
-                    // here.
+                    // The replies to CE and CS are not read but dropped before BR is sent, so the
+                    // reply after BR is what ReadTo takes as the baud-rate result.
                     port.Write("CS\r");
                     System.Threading.Thread.Sleep(50);
+                    port.DiscardInBuffer();
                     port.Write("BR 19200\r");
                     System.Threading.Thread.Sleep(50);
                     if (port.ReadTo("\r") == "ERR")
@@ -179,9 +179,13 @@ namespace SolreFen
                 catch (Exception ex)
                 {
                     // Discarding both buffers before the finally-block Close means no partial
-                    // command or stale reply survives to the next attempt.
-                    port.DiscardInBuffer();
-                    port.DiscardOutBuffer();
+                    // command or stale reply survives to the next attempt. A port that never
+                    // opened has no buffers, and discarding them would throw.
+                    if (port.IsOpen)
+                    {
+                        port.DiscardInBuffer();
+                        port.DiscardOutBuffer();
+                    }
 
                     System.Windows.Forms.MessageBox.Show("Unable to resolve meter problem. Error: "
                                 + ex.Message, "Error", System.Windows.Forms.MessageBoxButtons.OK
@@ -511,6 +515,7 @@ namespace SolreFen
                                 , System.Windows.Forms.MessageBoxIcon.Hand);
                     panel_resetMeter.Visible = false;
                     panel_resetMeter.Hide();
+                    port.Close();
                 }
             }/* else */
 
@@ -701,10 +706,10 @@ namespace SolreFen
             int temp = previousRuns;
 
             // Column j on this grid maps to run j, with column 0 assumed to be a non-run column,
-            // so checking from the new Value upward covers exactly the runs that would be removed.
-            // The warning appears at most once per change: the first non-null cell asks, and OK
-            // breaks out of both loops.
-            for(int j = trackBar_numberRuns.Value; 
+            // so checking from the new Value + 1 upward covers exactly the runs that would be
+            // removed, in both live grids. The warning appears at most once per change: the first
+            // non-null cell asks, and OK breaks out of both loops.
+            for(int j = trackBar_numberRuns.Value + 1; 
                     j < dataGridView_liveReading.ColumnCount; 
                     j++)
             {
@@ -713,7 +718,7 @@ namespace SolreFen
                     // Only a null Value counts as empty; cells cleared by
                     // clearSelectedToolStripMenuItem_Click hold "" and still trigger the data-loss
                     // warning.
-                    if (dataGridView_liveReading.Rows[k].Cells[j].Value != null)
+                    if (dataGridView_liveReading.Rows[k].Cells[j].Value != null || dataGridView_liveReading2.Rows[k].Cells[j].Value != null)
                     {
                         DialogResult dr = System.Windows.Forms.MessageBox.
                                     Show("Changing the number of runs will result "

@@ -65,6 +65,11 @@ namespace SolreFen.Tests
                 grid[3, 0].Value = "1";
                 gui.Click("button4");
                 Assert.Equal("Acquired data has exceeded amount of runs selected.", gui.Boxes.Last());
+
+                grid[3, 0].Value = null;
+                grid[0, 2].Value = "heavy";
+                gui.Click("button4");
+                Assert.Equal("The load in row 3 is not a number.", gui.Boxes.Last());
             }
         }
 
@@ -74,10 +79,10 @@ namespace SolreFen.Tests
             using (Gui gui = new Gui(false))
             {
                 Mode(gui, "Semi-Automatic");
-                gui.Get<TextBox>("textBox2").Text = "0.5";
-                foreach (string box in new[] { "textBox1", "textBox3" })
+                foreach (string box in new[] { "textBox1", "textBox2", "textBox3" })
                 {
                     gui.Get<TextBox>("textBox1").Text = "1";
+                    gui.Get<TextBox>("textBox2").Text = "0.5";
                     gui.Get<TextBox>("textBox3").Text = "1";
                     gui.Get<TextBox>(box).Text = "steady";
                     int before = gui.Boxes.Count;

@@ -38,6 +38,10 @@ namespace SolreFen.Tests
                 gui.Click("button_captureData");
                 Assert.Equal("50 lbs ", grid[3, 3].Value);
                 Assert.Contains("No more points to be captured.", gui.Boxes);
+                grid.ClearSelection();
+                int before = gui.Boxes.Count;
+                gui.KeyUp("tabControl", Keys.Space);
+                Assert.Equal(before + 1, gui.Boxes.Count);
             }
         }
 

@@ -27,6 +27,17 @@ namespace SolreFen.Tests
                 Assert.All(Grids, g => Assert.Equal(10, gui.Get<DataGridView>(g).Rows.Count));
                 gui.Drag("trackBar_dataPoints", 12);
                 Assert.All(Grids, g => Assert.Equal(12, gui.Get<DataGridView>(g).Rows.Count));
+
+                // Data held only by the unit under test's grid or the tension report warns too.
+                Gui.Pump(1200);
+                foreach (string g in Grids.Skip(1))
+                {
+                    gui.Get<DataGridView>(g)[0, 11].Value = "5 lbs ";
+                    gui.Answer("loss of data", "Cancel");
+                    gui.Drag("trackBar_dataPoints", 10);
+                    Assert.Equal(12, gui.Get<DataGridView>(g).Rows.Count);
+                    gui.Get<DataGridView>(g)[0, 11].Value = null;
+                }
             }
         }
 
@@ -51,6 +62,12 @@ namespace SolreFen.Tests
                 Assert.Equal(3, grid2.ColumnCount);
                 gui.Drag("trackBar_numberRuns", 4);
                 Assert.Equal(new[] { "Load", "Run 1", "Run 2", "Run 3", "Run 4" }, grid2.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
+
+                Gui.Pump(1200);
+                grid2[4, 0].Value = "5 lbs ";
+                gui.Answer("loss of data", "Cancel");
+                gui.Drag("trackBar_numberRuns", 3);
+                Assert.Equal(5, grid2.ColumnCount);
             }
         }
 
@@ -206,6 +223,17 @@ namespace SolreFen.Tests
                 FillRuns(gui);
                 Assert.StartsWith("Load\tRun 1\tRun 2\tRun 3\n\t100 lbs \t200 lbs \t300 lbs \n", gui.Save("grid1.xls", "button12"));
                 Assert.StartsWith("Load\tRun 1\tRun 2\tRun 3\n\t101 kg \t201 kg \t301 kg \n", gui.Save("grid2.xls", "button13"));
+
+                // A folder that takes no files: the error is shown and nothing escapes.
+                foreach (string button in new[] { "button12", "button13" })
+                {
+                    int before = gui.Boxes.Count;
+                    gui.SaveAs = "/proc/grid.xls";
+                    gui.Click(button);
+                    Gui.Until(() => gui.SaveAs == null, 10);
+                    Gui.Pump(200);
+                    Assert.Contains(gui.Boxes.Skip(before), b => b.Contains("/proc/grid.xls"));
+                }
             }
         }
     }

@@ -262,6 +262,12 @@ namespace SolreFen.Tests
             process.StandardInput.Flush();
         }
 
+        // Sends the meter process a signal: STOP silences it as a hung meter, CONT wakes it.
+        public void Signal(string name)
+        {
+            Process.Start("kill", "-" + name + " " + process.Id).WaitForExit();
+        }
+
         public static string Root()
         {
             string folder = AppDomain.CurrentDomain.BaseDirectory;

@@ -97,8 +97,12 @@ namespace SolreFen.Tests
                 Gui.Pump(1500);
                 Assert.Equal("+0.00000", gui.Get<TextBox>("textBox_direcMeterReading2").Text);
 
-                gui.Click("button_holdRead2");
+                // A meter that stops answering stops the reading with the port's error.
+                meter.Signal("STOP");
+                Gui.Until(() => !((Timer)gui.Field("timer_readSerial2")).Enabled, 10);
+                meter.Signal("CONT");
                 Assert.False(((SerialPort)gui.Field("serialPort2")).IsOpen);
+                Assert.Contains("timed out", gui.Boxes.Last());
             }
         }
 
@@ -114,6 +118,11 @@ namespace SolreFen.Tests
                 Shows(gui, "textBox_meterReadingEngingeeringUnits", "-75 lbs");
                 // Both meters are the one M4215 here: Tare Both opens it for meter 2 too.
                 gui.Click("button_holdRead");
+                // A tare the meter does not answer closes the port it opened.
+                m4215.Signal("STOP");
+                Assert.Throws<System.TimeoutException>(() => gui.Get<Button>("button_Tare").PerformClick());
+                m4215.Signal("CONT");
+                Assert.False(((SerialPort)gui.Field("serialPort")).IsOpen);
                 gui.Click("button7");
                 gui.Click("button_enableRead");
                 Shows(gui, "textBox_direcMeterReading", "+0.000000");

@@ -33,6 +33,20 @@ namespace SolreFen.Tests
                     Assert.False(compression.Enabled);
                     Assert.False(gui.Get<Button>("button_saveCoeffs" + panel).Enabled);
                 }
+
+                // Boxes of unequal length: the shorter side of each extra line is left empty.
+                gui.Click("button_coeffUpdate");
+                gui.Get<TextBox>("textBox_compressionCoeffs").Text = "1\n2";
+                gui.Get<TextBox>("textBox_tensionCoeffs").Text = "3";
+                gui.SaveAs = Path.Combine(gui.Folder, "uneven.mhcoeff");
+                gui.Click("button_saveCoeffs");
+                gui.Click("button_coeffUpdate2");
+                gui.Get<TextBox>("textBox_compressionCoeffs2").Text = "1";
+                gui.Get<TextBox>("textBox_tensionCoeffs2").Text = "3\n4";
+                gui.SaveAs = Path.Combine(gui.Folder, "uneven2.mhcoeff");
+                gui.Click("button_saveCoeffs2");
+                Assert.Equal("kg\n1,3\n2,\n", File.ReadAllText(Path.Combine(gui.Folder, "uneven.mhcoeff")).Replace("\r", ""));
+                Assert.Equal("kg\n1,3\n,4\n", File.ReadAllText(Path.Combine(gui.Folder, "uneven2.mhcoeff")).Replace("\r", ""));
             }
         }
 

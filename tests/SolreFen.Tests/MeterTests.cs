@@ -120,6 +120,10 @@ namespace SolreFen.Tests
 
                 gui.Click("button9");
                 Assert.Equal("Port /dev/ttyUSB20 is available for communication.", gui.Boxes.Last());
+                gui.Get<ComboBox>("comboBox_comPort").Text = "/dev/ttyUSB39";
+                gui.Click("button9");
+                Assert.DoesNotContain("available", gui.Boxes.Last());
+                gui.Get<ComboBox>("comboBox_comPort").Text = "/dev/ttyUSB20";
                 gui.Get<ComboBox>("comboBox_baudRate").Text = "fast";
                 gui.Click("button9");
                 Assert.Contains("format", gui.Boxes.Last());
@@ -146,6 +150,12 @@ namespace SolreFen.Tests
                 gui.Click("button_refreshPorts");
                 gui.WaitForDiscovery();
                 Assert.Equal("19200", gui.Get<ComboBox>("comboBox_baudRate").Text);
+
+                // A port that does not open ends the reset with its error.
+                gui.Get<ComboBox>("comboBox_comPort").Text = "/dev/ttyUSB39";
+                gui.KeyUp("tabControl", Keys.T | Keys.Control | Keys.Shift);
+                Assert.StartsWith("Unable to resolve meter problem. Error: ", gui.Boxes.Last());
+                Assert.False(gui.Get<Panel>("panel_resetMeter").Visible);
             }
         }
 
