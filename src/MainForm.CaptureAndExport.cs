@@ -427,7 +427,7 @@ namespace SolreFen
 			about.ShowDialog();
 		}
 
-		private void radioButton1_CheckedChanged(object sender, System.EventArgs e)
+		private void radioButton_captureMode_CheckedChanged(object sender, System.EventArgs e)
 		{
 			// radiobutton
 			RadioButton rbSender = null;
@@ -442,34 +442,34 @@ namespace SolreFen
 				trackBar_refreshSpeed.Value = 500; // refresh time to 500 ms
 
 				// enable ability to click on loads
-				linkLabel1.Enabled = true;
-				linkLabel2.Enabled = true;
-				label37.Enabled = true;
-				label34.Enabled = true;
-				label29.Enabled = true;
+				linkLabel_nextLoad.Enabled = true;
+				linkLabel_loads.Enabled = true;
+				label_loadsHint.Enabled = true;
+				label_loadsSource.Enabled = true;
+				label_nextLoadValue.Enabled = true;
 
 				//enable conditions, <%, stability time, and <% boxes
-				linkLabel3.Enabled = true;
-				linkLabel4.Enabled = true;
-				linkLabel5.Enabled = true;
-				linkLabel6.Enabled = true;
-				linkLabel7.Enabled = true;
-				linkLabel8.Enabled = true;
-				linkLabel9.Enabled = true;
+				linkLabel_captureConditions.Enabled = true;
+				linkLabel_initThreshold.Enabled = true;
+				linkLabel_stabilityRange.Enabled = true;
+				linkLabel_stabilityWindow.Enabled = true;
+				linkLabel_rangeType.Enabled = true;
+				linkLabel_conditionsHelp.Enabled = true;
+				linkLabel_captureModesPdf.Enabled = true;
 
-				label48.Enabled = true;
-				textBox1.Enabled = true;
-				textBox2.Enabled = true;
-				textBox3.Enabled = true;
-				textBox4.Enabled = true;
+				label_loadTolerance.Enabled = true;
+				textBox_initThreshold.Enabled = true;
+				textBox_stabilityRange.Enabled = true;
+				textBox_stabilityWindow.Enabled = true;
+				textBox_loadTolerance.Enabled = true;
 
 				// enable the ability to click through increased or same pressure
-				comboBox8.Enabled = true;
+				comboBox_rangeType.Enabled = true;
 
 				// enable remaining buttons in the bottom left corner
-				button4.Enabled = true;
-				button5.Enabled = true;
-				pictureBox1.Enabled = true;
+				button_defineLoads.Enabled = true;
+				button_clearLoads.Enabled = true;
+				pictureBox_captureMode.Enabled = true;
 
 
 			}
@@ -481,41 +481,41 @@ namespace SolreFen
 				trackBar_refreshSpeed.Value = 500; // refresh time to 500 ms
 
 				// disable 
-				linkLabel1.Enabled = false;
-				linkLabel2.Enabled = false;
-				label37.Enabled = false;
-				label34.Enabled = false;
+				linkLabel_nextLoad.Enabled = false;
+				linkLabel_loads.Enabled = false;
+				label_loadsHint.Enabled = false;
+				label_loadsSource.Enabled = false;
 				
-				linkLabel3.Enabled = false;
-				linkLabel4.Enabled = false;
-				linkLabel5.Enabled = false;
-				linkLabel6.Enabled = false;
-				linkLabel7.Enabled = false;
-				linkLabel8.Enabled = false;
-				linkLabel9.Enabled = false;
+				linkLabel_captureConditions.Enabled = false;
+				linkLabel_initThreshold.Enabled = false;
+				linkLabel_stabilityRange.Enabled = false;
+				linkLabel_stabilityWindow.Enabled = false;
+				linkLabel_rangeType.Enabled = false;
+				linkLabel_conditionsHelp.Enabled = false;
+				linkLabel_captureModesPdf.Enabled = false;
 
-				label48.Enabled = false;
-				textBox1.Enabled = false;
-				textBox2.Enabled = false;
-				textBox3.Enabled = false;
-				textBox4.Enabled = false;
-				comboBox8.Enabled = false;
-				button4.Enabled = false;
-				button5.Enabled = false;
-				pictureBox1.Enabled = false;
+				label_loadTolerance.Enabled = false;
+				textBox_initThreshold.Enabled = false;
+				textBox_stabilityRange.Enabled = false;
+				textBox_stabilityWindow.Enabled = false;
+				textBox_loadTolerance.Enabled = false;
+				comboBox_rangeType.Enabled = false;
+				button_defineLoads.Enabled = false;
+				button_clearLoads.Enabled = false;
+				pictureBox_captureMode.Enabled = false;
 
-				label29.Enabled = false;
+				label_nextLoadValue.Enabled = false;
 
 			}
 		}
 
-		private void textBox2_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+		private void textBox_stabilityRange_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			// The stability range takes the same positive numbers as the stability window.
-			textBox3_Validating(sender, e);
+			textBox_stabilityWindow_Validating(sender, e);
 		}
 
-		private void textBox3_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+		private void textBox_stabilityWindow_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			TextBox txtBoxSender = null;
 			txtBoxSender = (TextBox)sender;
@@ -539,7 +539,7 @@ namespace SolreFen
 			}
 		}
 
-		private void textBox1_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+		private void textBox_initThreshold_Validating(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			TextBox txtBoxSender = null;
 			txtBoxSender = (TextBox)sender;
@@ -570,7 +570,7 @@ namespace SolreFen
 		}
 
 
-		private void button4_Click_1(object sender, System.EventArgs e)
+		private void button_defineLoads_Click(object sender, System.EventArgs e)
 		{ // define the loads
 
 			// create a new queue containing each row entry to be added
@@ -653,7 +653,7 @@ namespace SolreFen
 				double load_value = loads[0];
 
 				// set the alert text to this value on the screen
-				label29.Text = load_value.ToString();
+				label_nextLoadValue.Text = load_value.ToString();
 			}
 			else // alert for no loads defined
 			{
@@ -661,34 +661,34 @@ namespace SolreFen
 			}
 		}
 
-		private void button5_Click(object sender, System.EventArgs e)
+		private void button_clearLoads_Click(object sender, System.EventArgs e)
 		{
 			// sets loads defined to false to re-enter loads
 			loads_defined = false;
 			// Clearing the list together with the flag makes the next capture rebuild the loads
 			// from the grid.
 			loads.Clear();
-			label29.Text = "No more loads.";
+			label_nextLoadValue.Text = "No more loads.";
 		}
 
-		private void textBox3_Validated(object sender, System.EventArgs e)
+		private void textBox_stabilityWindow_Validated(object sender, System.EventArgs e)
 		{// save the stability window value to a global variable
-			// Validated runs only after Validating did not cancel, and textBox3_Validating cancels
+			// Validated runs only after Validating did not cancel, and textBox_stabilityWindow_Validating cancels
 			// unless float.TryParse succeeds, so this conversion receives parseable text.
-			stability_window = Convert.ToSingle(textBox3.Text);
+			stability_window = Convert.ToSingle(textBox_stabilityWindow.Text);
 		}
 
-		private void textBox2_Validated(object sender, System.EventArgs e)
+		private void textBox_stabilityRange_Validated(object sender, System.EventArgs e)
 		{
 			// sets value stability range box value to a global variable
-			stability_range = Convert.ToSingle(textBox2.Text);
+			stability_range = Convert.ToSingle(textBox_stabilityRange.Text);
 		}
 
-		private void textBox1_Validated(object sender, System.EventArgs e)
+		private void textBox_initThreshold_Validated(object sender, System.EventArgs e)
 		{ // save value in initial textbox window to  global variable
-			// Relies on textBox1_Validating having accepted the text as a non-negative float, for
+			// Relies on textBox_initThreshold_Validating having accepted the text as a non-negative float, for
 			// the same reason as the stability window.
-			init_threshold = Convert.ToSingle(textBox1.Text);
+			init_threshold = Convert.ToSingle(textBox_initThreshold.Text);
 		}
 
 
@@ -701,7 +701,7 @@ namespace SolreFen
 			dataGridView_liveReading2.Rows.Add(trackBar_dataPoints.Value);
 		}
 
-		private void linkLabel8_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+		private void linkLabel_conditionsHelp_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
 			// opens the Confused form (help on the conditional states)
 			Confused confuse = null;
@@ -709,13 +709,13 @@ namespace SolreFen
 			confuse.Show();
 		}
 
-		private void linkLabel9_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+		private void linkLabel_captureModesPdf_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
 		    // lists all modes of control and the way it works
 			System.Diagnostics.Process.Start("output flow control.pdf");
 		}
 
-		private void button8_Click(object sender, System.EventArgs e)
+		private void button_writeGrid_Click(object sender, System.EventArgs e)
 		{ // writes values in grid to an Excel File as long as its of that format
 
 			SaveFileDialog saveFileDialog = new SaveFileDialog();
@@ -816,7 +816,7 @@ namespace SolreFen
 			}
 		}
 
-		private void button13_Click(object sender, System.EventArgs e)
+		private void button_writeGrid2_Click(object sender, System.EventArgs e)
 		{ // write to file (2nd grid)
 			SaveFileDialog saveFileDialog = new SaveFileDialog();
 
@@ -914,13 +914,13 @@ namespace SolreFen
 				releaseObject(excelApp);
 			}
 		}
-		private void button2_Click_3(object sender, System.EventArgs e)
+		private void button_autoCapture_Click(object sender, System.EventArgs e)
 		{
 			// define the loads first if they are not yet defined
 			if (!loads_defined)
 			{
 				// The handler is called directly with null sender and args, which it does not use.
-				button4_Click_1 (null, null);
+				button_defineLoads_Click (null, null);
 			}
 
 			// store current refresh rate into a variable

@@ -72,8 +72,8 @@ namespace SolreFen
         private DataGridView dataGridView_liveReading2;
         private Label label_extracted_mvv;
         private TrackBar trackBar_dataPoints;
-        private Label label45;
-        private TextBox textBox5;
+        private Label label_extracted_mvv2;
+        private TextBox textBox_maxCapacity;
         private double conversion;
         private double conversion2;
         private int baseUnit;
@@ -154,43 +154,43 @@ namespace SolreFen
             this.label_forceUnits = new System.Windows.Forms.Label();
             this.comboBox_forceUnits = new System.Windows.Forms.ComboBox();
             this.label_capture = new System.Windows.Forms.Label();
-            this.comboBox2 = new System.Windows.Forms.ComboBox();
+            this.comboBox_captureMode = new System.Windows.Forms.ComboBox();
             this.button_enableRead = new System.Windows.Forms.Button();
             this.button_holdRead = new System.Windows.Forms.Button();
             this.button_Tare = new System.Windows.Forms.Button();
             this.button_captureData = new System.Windows.Forms.Button();
             this.button_clearData = new System.Windows.Forms.Button();
             this.label_disableMeters = new System.Windows.Forms.Label();
-            this.label2 = new System.Windows.Forms.Label();
-            this.label3 = new System.Windows.Forms.Label();
+            this.label_metersLocked = new System.Windows.Forms.Label();
+            this.label_holdToStop = new System.Windows.Forms.Label();
             this.groupBox_meter2 = new System.Windows.Forms.GroupBox();
             this.label_rawReading2 = new System.Windows.Forms.Label();
             this.textBox_direcMeterReading2 = new System.Windows.Forms.TextBox();
             this.label_forceReading2 = new System.Windows.Forms.Label();
             this.textBox_meterReadingEngingeeringUnits2 = new System.Windows.Forms.TextBox();
-            this.label45 = new System.Windows.Forms.Label();
+            this.label_extracted_mvv2 = new System.Windows.Forms.Label();
             this.label_forceMode2 = new System.Windows.Forms.Label();
             this.comboBox_forceMode2 = new System.Windows.Forms.ComboBox();
             this.label_forceUnits2 = new System.Windows.Forms.Label();
             this.comboBox_forceUnits2 = new System.Windows.Forms.ComboBox();
             this.label_capture2 = new System.Windows.Forms.Label();
-            this.comboBox1 = new System.Windows.Forms.ComboBox();
+            this.comboBox_captureMode2 = new System.Windows.Forms.ComboBox();
             this.button_enableRead2 = new System.Windows.Forms.Button();
             this.button_holdRead2 = new System.Windows.Forms.Button();
             this.button_Tare2 = new System.Windows.Forms.Button();
             this.button_captureData2 = new System.Windows.Forms.Button();
             this.button_clearData2 = new System.Windows.Forms.Button();
             this.label_maxCapacity = new System.Windows.Forms.Label();
-            this.textBox5 = new System.Windows.Forms.TextBox();
-            this.button6 = new System.Windows.Forms.Button();
-            this.label47 = new System.Windows.Forms.Label();
+            this.textBox_maxCapacity = new System.Windows.Forms.TextBox();
+            this.button_fillLoads = new System.Windows.Forms.Button();
+            this.label_unitUnderTest = new System.Windows.Forms.Label();
             this.groupBox_both = new System.Windows.Forms.GroupBox();
-            this.button7 = new System.Windows.Forms.Button();
-            this.button8 = new System.Windows.Forms.Button();
-            this.button2 = new System.Windows.Forms.Button();
+            this.button_tareBoth = new System.Windows.Forms.Button();
+            this.button_captureBoth = new System.Windows.Forms.Button();
+            this.button_autoCapture = new System.Windows.Forms.Button();
             this.button_sendReport = new System.Windows.Forms.Button();
-            this.button12 = new System.Windows.Forms.Button();
-            this.button13 = new System.Windows.Forms.Button();
+            this.button_writeGrid = new System.Windows.Forms.Button();
+            this.button_writeGrid2 = new System.Windows.Forms.Button();
             this.groupBox_settings = new System.Windows.Forms.GroupBox();
             this.label_dataPoints = new System.Windows.Forms.Label();
             this.trackBar_dataPoints = new System.Windows.Forms.TrackBar();
@@ -201,30 +201,30 @@ namespace SolreFen
             this.label_refreshSpeed = new System.Windows.Forms.Label();
             this.trackBar_refreshSpeed = new System.Windows.Forms.TrackBar();
             this.groupBox_captureMode = new System.Windows.Forms.GroupBox();
-            this.radioButton1 = new System.Windows.Forms.RadioButton();
-            this.radioButton2 = new System.Windows.Forms.RadioButton();
-            this.radioButton3 = new System.Windows.Forms.RadioButton();
-            this.linkLabel1 = new System.Windows.Forms.LinkLabel();
-            this.label29 = new System.Windows.Forms.Label();
-            this.linkLabel2 = new System.Windows.Forms.LinkLabel();
-            this.label34 = new System.Windows.Forms.Label();
-            this.label37 = new System.Windows.Forms.Label();
-            this.button4 = new System.Windows.Forms.Button();
-            this.button5 = new System.Windows.Forms.Button();
-            this.linkLabel3 = new System.Windows.Forms.LinkLabel();
-            this.linkLabel4 = new System.Windows.Forms.LinkLabel();
-            this.textBox1 = new System.Windows.Forms.TextBox();
-            this.linkLabel5 = new System.Windows.Forms.LinkLabel();
-            this.textBox2 = new System.Windows.Forms.TextBox();
-            this.linkLabel6 = new System.Windows.Forms.LinkLabel();
-            this.textBox3 = new System.Windows.Forms.TextBox();
-            this.linkLabel7 = new System.Windows.Forms.LinkLabel();
-            this.comboBox8 = new System.Windows.Forms.ComboBox();
-            this.label48 = new System.Windows.Forms.Label();
-            this.textBox4 = new System.Windows.Forms.TextBox();
-            this.linkLabel8 = new System.Windows.Forms.LinkLabel();
-            this.linkLabel9 = new System.Windows.Forms.LinkLabel();
-            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.radioButton_manual = new System.Windows.Forms.RadioButton();
+            this.radioButton_semiAutomatic = new System.Windows.Forms.RadioButton();
+            this.radioButton_automatic = new System.Windows.Forms.RadioButton();
+            this.linkLabel_nextLoad = new System.Windows.Forms.LinkLabel();
+            this.label_nextLoadValue = new System.Windows.Forms.Label();
+            this.linkLabel_loads = new System.Windows.Forms.LinkLabel();
+            this.label_loadsSource = new System.Windows.Forms.Label();
+            this.label_loadsHint = new System.Windows.Forms.Label();
+            this.button_defineLoads = new System.Windows.Forms.Button();
+            this.button_clearLoads = new System.Windows.Forms.Button();
+            this.linkLabel_captureConditions = new System.Windows.Forms.LinkLabel();
+            this.linkLabel_initThreshold = new System.Windows.Forms.LinkLabel();
+            this.textBox_initThreshold = new System.Windows.Forms.TextBox();
+            this.linkLabel_stabilityRange = new System.Windows.Forms.LinkLabel();
+            this.textBox_stabilityRange = new System.Windows.Forms.TextBox();
+            this.linkLabel_stabilityWindow = new System.Windows.Forms.LinkLabel();
+            this.textBox_stabilityWindow = new System.Windows.Forms.TextBox();
+            this.linkLabel_rangeType = new System.Windows.Forms.LinkLabel();
+            this.comboBox_rangeType = new System.Windows.Forms.ComboBox();
+            this.label_loadTolerance = new System.Windows.Forms.Label();
+            this.textBox_loadTolerance = new System.Windows.Forms.TextBox();
+            this.linkLabel_conditionsHelp = new System.Windows.Forms.LinkLabel();
+            this.linkLabel_captureModesPdf = new System.Windows.Forms.LinkLabel();
+            this.pictureBox_captureMode = new System.Windows.Forms.PictureBox();
             this.label_compressionReport = new System.Windows.Forms.Label();
             this.dataGridView_CompressionReport = new System.Windows.Forms.DataGridView();
             this.label_tensionReport = new System.Windows.Forms.Label();
@@ -260,20 +260,20 @@ namespace SolreFen
             this.comboBox_baudRate2 = new System.Windows.Forms.ComboBox();
             this.label_meterSerial2 = new System.Windows.Forms.Label();
             this.comboBox_meterSerial2 = new System.Windows.Forms.ComboBox();
-            this.button1 = new System.Windows.Forms.Button();
-            this.button9 = new System.Windows.Forms.Button();
-            this.button3 = new System.Windows.Forms.Button();
+            this.button_portOpen = new System.Windows.Forms.Button();
+            this.button_portFree = new System.Windows.Forms.Button();
+            this.button_metersLiveReading = new System.Windows.Forms.Button();
             this.contextMenuStrip_liveReading = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.selectAllToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.copyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.recaptureSelectedPointToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.clearSelectedToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.contextMenuStrip_compressionReport = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.selectAllCompressionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.copyCompressionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.contextMenuStrip_tensionReport = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.selectAllToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.copyToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.selectAllTensionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.copyTensionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.loadColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.loadColumn2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.tensionColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -286,10 +286,10 @@ namespace SolreFen
             this.serialPort = new System.IO.Ports.SerialPort(this.components);
             this.serialPort2 = new System.IO.Ports.SerialPort(this.components);
             this.serialPort_comPort = new System.IO.Ports.SerialPort(this.components);
-            this.backgroundWorker1 = new System.ComponentModel.BackgroundWorker();
+            this.backgroundWorker_discovery = new System.ComponentModel.BackgroundWorker();
             this.saveFileDialog_coeffs = new System.Windows.Forms.SaveFileDialog();
             this.saveFileDialog_coeffs2 = new System.Windows.Forms.SaveFileDialog();
-            this.mainMenu1 = new System.Windows.Forms.MainMenu(this.components);
+            this.mainMenu = new System.Windows.Forms.MainMenu(this.components);
             this.menuItem_file = new System.Windows.Forms.MenuItem();
             this.menuItem_Exit = new System.Windows.Forms.MenuItem();
             this.menuItem_help = new System.Windows.Forms.MenuItem();
@@ -317,7 +317,7 @@ namespace SolreFen
             ((System.ComponentModel.ISupportInitialize)(this.trackBar_decimalPrecision)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.trackBar_refreshSpeed)).BeginInit();
             this.groupBox_captureMode.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox_captureMode)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_CompressionReport)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_TensionReport)).BeginInit();
             this.groupBox_export.SuspendLayout();
@@ -415,9 +415,9 @@ namespace SolreFen
             // 
             // tabPage_Meters
             // 
-            this.tabPage_Meters.Controls.Add(this.button3);
-            this.tabPage_Meters.Controls.Add(this.button9);
-            this.tabPage_Meters.Controls.Add(this.button1);
+            this.tabPage_Meters.Controls.Add(this.button_metersLiveReading);
+            this.tabPage_Meters.Controls.Add(this.button_portFree);
+            this.tabPage_Meters.Controls.Add(this.button_portOpen);
             this.tabPage_Meters.Controls.Add(this.groupBox_meterSettings2);
             this.tabPage_Meters.Controls.Add(this.groupBox_meterSettings);
             this.tabPage_Meters.Controls.Add(this.label_testString);
@@ -832,15 +832,15 @@ namespace SolreFen
             // 
             // groupBox_meter1
             // 
-            this.groupBox_meter1.Controls.Add(this.label3);
-            this.groupBox_meter1.Controls.Add(this.label2);
+            this.groupBox_meter1.Controls.Add(this.label_holdToStop);
+            this.groupBox_meter1.Controls.Add(this.label_metersLocked);
             this.groupBox_meter1.Controls.Add(this.label_disableMeters);
             this.groupBox_meter1.Controls.Add(this.button_clearData);
             this.groupBox_meter1.Controls.Add(this.button_captureData);
             this.groupBox_meter1.Controls.Add(this.button_Tare);
             this.groupBox_meter1.Controls.Add(this.button_holdRead);
             this.groupBox_meter1.Controls.Add(this.button_enableRead);
-            this.groupBox_meter1.Controls.Add(this.comboBox2);
+            this.groupBox_meter1.Controls.Add(this.comboBox_captureMode);
             this.groupBox_meter1.Controls.Add(this.label_capture);
             this.groupBox_meter1.Controls.Add(this.comboBox_forceUnits);
             this.groupBox_meter1.Controls.Add(this.label_forceUnits);
@@ -949,18 +949,18 @@ namespace SolreFen
             this.label_capture.TabIndex = 9;
             this.label_capture.Text = "Capture";
             // 
-            // comboBox2
+            // comboBox_captureMode
             // 
-            this.comboBox2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBox2.FormattingEnabled = true;
-            this.comboBox2.Items.AddRange(new object[] {
+            this.comboBox_captureMode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_captureMode.FormattingEnabled = true;
+            this.comboBox_captureMode.Items.AddRange(new object[] {
             "Force",
             "Raw reading",
             "Force / Raw reading"});
-            this.comboBox2.Location = new System.Drawing.Point(60, 117);
-            this.comboBox2.Name = "comboBox2";
-            this.comboBox2.Size = new System.Drawing.Size(240, 21);
-            this.comboBox2.TabIndex = 10;
+            this.comboBox_captureMode.Location = new System.Drawing.Point(60, 117);
+            this.comboBox_captureMode.Name = "comboBox_captureMode";
+            this.comboBox_captureMode.Size = new System.Drawing.Size(240, 21);
+            this.comboBox_captureMode.TabIndex = 10;
             // 
             // button_enableRead
             // 
@@ -1019,42 +1019,42 @@ namespace SolreFen
             this.label_disableMeters.Text = "READING";
             this.label_disableMeters.Visible = false;
             // 
-            // label2
+            // label_metersLocked
             // 
-            this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(10, 265);
-            this.label2.Name = "label2";
-            this.label2.TabIndex = 17;
-            this.label2.Text = "The Meters tab is locked while reading.";
-            this.label2.Visible = false;
+            this.label_metersLocked.AutoSize = true;
+            this.label_metersLocked.Location = new System.Drawing.Point(10, 265);
+            this.label_metersLocked.Name = "label_metersLocked";
+            this.label_metersLocked.TabIndex = 17;
+            this.label_metersLocked.Text = "The Meters tab is locked while reading.";
+            this.label_metersLocked.Visible = false;
             // 
-            // label3
+            // label_holdToStop
             // 
-            this.label3.AutoSize = true;
-            this.label3.Location = new System.Drawing.Point(10, 285);
-            this.label3.Name = "label3";
-            this.label3.TabIndex = 18;
-            this.label3.Text = "Press Hold to stop reading and free the port.";
-            this.label3.Visible = false;
+            this.label_holdToStop.AutoSize = true;
+            this.label_holdToStop.Location = new System.Drawing.Point(10, 285);
+            this.label_holdToStop.Name = "label_holdToStop";
+            this.label_holdToStop.TabIndex = 18;
+            this.label_holdToStop.Text = "Press Hold to stop reading and free the port.";
+            this.label_holdToStop.Visible = false;
             // 
             // groupBox_meter2
             // 
-            this.groupBox_meter2.Controls.Add(this.label47);
-            this.groupBox_meter2.Controls.Add(this.button6);
-            this.groupBox_meter2.Controls.Add(this.textBox5);
+            this.groupBox_meter2.Controls.Add(this.label_unitUnderTest);
+            this.groupBox_meter2.Controls.Add(this.button_fillLoads);
+            this.groupBox_meter2.Controls.Add(this.textBox_maxCapacity);
             this.groupBox_meter2.Controls.Add(this.label_maxCapacity);
             this.groupBox_meter2.Controls.Add(this.button_clearData2);
             this.groupBox_meter2.Controls.Add(this.button_captureData2);
             this.groupBox_meter2.Controls.Add(this.button_Tare2);
             this.groupBox_meter2.Controls.Add(this.button_holdRead2);
             this.groupBox_meter2.Controls.Add(this.button_enableRead2);
-            this.groupBox_meter2.Controls.Add(this.comboBox1);
+            this.groupBox_meter2.Controls.Add(this.comboBox_captureMode2);
             this.groupBox_meter2.Controls.Add(this.label_capture2);
             this.groupBox_meter2.Controls.Add(this.comboBox_forceUnits2);
             this.groupBox_meter2.Controls.Add(this.label_forceUnits2);
             this.groupBox_meter2.Controls.Add(this.comboBox_forceMode2);
             this.groupBox_meter2.Controls.Add(this.label_forceMode2);
-            this.groupBox_meter2.Controls.Add(this.label45);
+            this.groupBox_meter2.Controls.Add(this.label_extracted_mvv2);
             this.groupBox_meter2.Controls.Add(this.textBox_meterReadingEngingeeringUnits2);
             this.groupBox_meter2.Controls.Add(this.label_forceReading2);
             this.groupBox_meter2.Controls.Add(this.textBox_direcMeterReading2);
@@ -1097,13 +1097,13 @@ namespace SolreFen
             this.textBox_meterReadingEngingeeringUnits2.Size = new System.Drawing.Size(140, 20);
             this.textBox_meterReadingEngingeeringUnits2.TabIndex = 3;
             // 
-            // label45
+            // label_extracted_mvv2
             // 
-            this.label45.Location = new System.Drawing.Point(10, 66);
-            this.label45.Name = "label45";
-            this.label45.Size = new System.Drawing.Size(290, 15);
-            this.label45.TabIndex = 4;
-            this.label45.Text = "Extracted mV/V Reading as in Compression";
+            this.label_extracted_mvv2.Location = new System.Drawing.Point(10, 66);
+            this.label_extracted_mvv2.Name = "label_extracted_mvv2";
+            this.label_extracted_mvv2.Size = new System.Drawing.Size(290, 15);
+            this.label_extracted_mvv2.TabIndex = 4;
+            this.label_extracted_mvv2.Text = "Extracted mV/V Reading as in Compression";
             // 
             // label_forceMode2
             // 
@@ -1158,18 +1158,18 @@ namespace SolreFen
             this.label_capture2.TabIndex = 9;
             this.label_capture2.Text = "Capture";
             // 
-            // comboBox1
+            // comboBox_captureMode2
             // 
-            this.comboBox1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBox1.FormattingEnabled = true;
-            this.comboBox1.Items.AddRange(new object[] {
+            this.comboBox_captureMode2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_captureMode2.FormattingEnabled = true;
+            this.comboBox_captureMode2.Items.AddRange(new object[] {
             "Force",
             "Raw reading",
             "Force / Raw reading"});
-            this.comboBox1.Location = new System.Drawing.Point(60, 117);
-            this.comboBox1.Name = "comboBox1";
-            this.comboBox1.Size = new System.Drawing.Size(240, 21);
-            this.comboBox1.TabIndex = 10;
+            this.comboBox_captureMode2.Location = new System.Drawing.Point(60, 117);
+            this.comboBox_captureMode2.Name = "comboBox_captureMode2";
+            this.comboBox_captureMode2.Size = new System.Drawing.Size(240, 21);
+            this.comboBox_captureMode2.TabIndex = 10;
             // 
             // button_enableRead2
             // 
@@ -1229,75 +1229,75 @@ namespace SolreFen
             this.label_maxCapacity.TabIndex = 16;
             this.label_maxCapacity.Text = "Max capacity";
             // 
-            // textBox5
+            // textBox_maxCapacity
             // 
-            this.textBox5.Location = new System.Drawing.Point(90, 259);
-            this.textBox5.Name = "textBox5";
-            this.textBox5.Size = new System.Drawing.Size(90, 20);
-            this.textBox5.TabIndex = 17;
+            this.textBox_maxCapacity.Location = new System.Drawing.Point(90, 259);
+            this.textBox_maxCapacity.Name = "textBox_maxCapacity";
+            this.textBox_maxCapacity.Size = new System.Drawing.Size(90, 20);
+            this.textBox_maxCapacity.TabIndex = 17;
             // 
-            // button6
+            // button_fillLoads
             // 
-            this.button6.Location = new System.Drawing.Point(190, 255);
-            this.button6.Name = "button6";
-            this.button6.Size = new System.Drawing.Size(110, 28);
-            this.button6.TabIndex = 18;
-            this.button6.Text = "Fill Loads";
-            this.button6.UseVisualStyleBackColor = true;
-            this.button6.Click += new System.EventHandler(this.button6_Click);
+            this.button_fillLoads.Location = new System.Drawing.Point(190, 255);
+            this.button_fillLoads.Name = "button_fillLoads";
+            this.button_fillLoads.Size = new System.Drawing.Size(110, 28);
+            this.button_fillLoads.TabIndex = 18;
+            this.button_fillLoads.Text = "Fill Loads";
+            this.button_fillLoads.UseVisualStyleBackColor = true;
+            this.button_fillLoads.Click += new System.EventHandler(this.button_fillLoads_Click);
             // 
-            // label47
+            // label_unitUnderTest
             // 
-            this.label47.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold);
-            this.label47.Location = new System.Drawing.Point(10, 295);
-            this.label47.Name = "label47";
-            this.label47.Size = new System.Drawing.Size(290, 20);
-            this.label47.TabIndex = 19;
-            this.label47.Text = "Unit Under Test";
+            this.label_unitUnderTest.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold);
+            this.label_unitUnderTest.Location = new System.Drawing.Point(10, 295);
+            this.label_unitUnderTest.Name = "label_unitUnderTest";
+            this.label_unitUnderTest.Size = new System.Drawing.Size(290, 20);
+            this.label_unitUnderTest.TabIndex = 19;
+            this.label_unitUnderTest.Text = "Unit Under Test";
             // 
             // groupBox_both
             // 
-            this.groupBox_both.Controls.Add(this.button13);
-            this.groupBox_both.Controls.Add(this.button12);
+            this.groupBox_both.Controls.Add(this.button_writeGrid2);
+            this.groupBox_both.Controls.Add(this.button_writeGrid);
             this.groupBox_both.Controls.Add(this.button_sendReport);
-            this.groupBox_both.Controls.Add(this.button2);
-            this.groupBox_both.Controls.Add(this.button8);
-            this.groupBox_both.Controls.Add(this.button7);
+            this.groupBox_both.Controls.Add(this.button_autoCapture);
+            this.groupBox_both.Controls.Add(this.button_captureBoth);
+            this.groupBox_both.Controls.Add(this.button_tareBoth);
             this.groupBox_both.Location = new System.Drawing.Point(635, 5);
             this.groupBox_both.Name = "groupBox_both";
             this.groupBox_both.Size = new System.Drawing.Size(180, 330);
             this.groupBox_both.TabIndex = 2;
             this.groupBox_both.Text = "Both Meters";
             // 
-            // button7
+            // button_tareBoth
             // 
-            this.button7.Location = new System.Drawing.Point(10, 22);
-            this.button7.Name = "button7";
-            this.button7.Size = new System.Drawing.Size(160, 40);
-            this.button7.TabIndex = 0;
-            this.button7.Text = "Tare Both";
-            this.button7.UseVisualStyleBackColor = true;
-            this.button7.Click += new System.EventHandler(this.button7_Click);
+            this.button_tareBoth.Location = new System.Drawing.Point(10, 22);
+            this.button_tareBoth.Name = "button_tareBoth";
+            this.button_tareBoth.Size = new System.Drawing.Size(160, 40);
+            this.button_tareBoth.TabIndex = 0;
+            this.button_tareBoth.Text = "Tare Both";
+            this.button_tareBoth.UseVisualStyleBackColor = true;
+            this.button_tareBoth.Click += new System.EventHandler(this.button_tareBoth_Click);
             // 
-            // button8
+            // button_captureBoth
             // 
-            this.button8.Location = new System.Drawing.Point(10, 72);
-            this.button8.Name = "button8";
-            this.button8.Size = new System.Drawing.Size(160, 40);
-            this.button8.TabIndex = 1;
-            this.button8.Text = "Capture Both";
-            this.button8.UseVisualStyleBackColor = true;
-            this.button8.Click += new System.EventHandler(this.button8_Click_1);
+            this.button_captureBoth.Location = new System.Drawing.Point(10, 72);
+            this.button_captureBoth.Name = "button_captureBoth";
+            this.button_captureBoth.Size = new System.Drawing.Size(160, 40);
+            this.button_captureBoth.TabIndex = 1;
+            this.button_captureBoth.Text = "Capture Both";
+            this.button_captureBoth.UseVisualStyleBackColor = true;
+            this.button_captureBoth.Click += new System.EventHandler(this.button_captureBoth_Click);
             // 
-            // button2
+            // button_autoCapture
             // 
-            this.button2.Location = new System.Drawing.Point(10, 122);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(160, 40);
-            this.button2.TabIndex = 2;
-            this.button2.Text = "Automatic Capture";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click_3);
+            this.button_autoCapture.Location = new System.Drawing.Point(10, 122);
+            this.button_autoCapture.Name = "button_autoCapture";
+            this.button_autoCapture.Size = new System.Drawing.Size(160, 40);
+            this.button_autoCapture.TabIndex = 2;
+            this.button_autoCapture.Text = "Automatic Capture";
+            this.button_autoCapture.UseVisualStyleBackColor = true;
+            this.button_autoCapture.Click += new System.EventHandler(this.button_autoCapture_Click);
             // 
             // button_sendReport
             // 
@@ -1308,25 +1308,25 @@ namespace SolreFen
             this.button_sendReport.Text = "Send to Report";
             this.button_sendReport.UseVisualStyleBackColor = true;
             // 
-            // button12
+            // button_writeGrid
             // 
-            this.button12.Location = new System.Drawing.Point(10, 222);
-            this.button12.Name = "button12";
-            this.button12.Size = new System.Drawing.Size(160, 40);
-            this.button12.TabIndex = 4;
-            this.button12.Text = "Write Grid 1 to .xls";
-            this.button12.UseVisualStyleBackColor = true;
-            this.button12.Click += new System.EventHandler(this.button8_Click);
+            this.button_writeGrid.Location = new System.Drawing.Point(10, 222);
+            this.button_writeGrid.Name = "button_writeGrid";
+            this.button_writeGrid.Size = new System.Drawing.Size(160, 40);
+            this.button_writeGrid.TabIndex = 4;
+            this.button_writeGrid.Text = "Write Grid 1 to .xls";
+            this.button_writeGrid.UseVisualStyleBackColor = true;
+            this.button_writeGrid.Click += new System.EventHandler(this.button_writeGrid_Click);
             // 
-            // button13
+            // button_writeGrid2
             // 
-            this.button13.Location = new System.Drawing.Point(10, 272);
-            this.button13.Name = "button13";
-            this.button13.Size = new System.Drawing.Size(160, 40);
-            this.button13.TabIndex = 5;
-            this.button13.Text = "Write Grid 2 to .xls";
-            this.button13.UseVisualStyleBackColor = true;
-            this.button13.Click += new System.EventHandler(this.button13_Click);
+            this.button_writeGrid2.Location = new System.Drawing.Point(10, 272);
+            this.button_writeGrid2.Name = "button_writeGrid2";
+            this.button_writeGrid2.Size = new System.Drawing.Size(160, 40);
+            this.button_writeGrid2.TabIndex = 5;
+            this.button_writeGrid2.Text = "Write Grid 2 to .xls";
+            this.button_writeGrid2.UseVisualStyleBackColor = true;
+            this.button_writeGrid2.Click += new System.EventHandler(this.button_writeGrid2_Click);
             // 
             // groupBox_settings
             // 
@@ -1421,268 +1421,268 @@ namespace SolreFen
             // 
             // groupBox_captureMode
             // 
-            this.groupBox_captureMode.Controls.Add(this.pictureBox1);
-            this.groupBox_captureMode.Controls.Add(this.linkLabel9);
-            this.groupBox_captureMode.Controls.Add(this.linkLabel8);
-            this.groupBox_captureMode.Controls.Add(this.textBox4);
-            this.groupBox_captureMode.Controls.Add(this.label48);
-            this.groupBox_captureMode.Controls.Add(this.comboBox8);
-            this.groupBox_captureMode.Controls.Add(this.linkLabel7);
-            this.groupBox_captureMode.Controls.Add(this.textBox3);
-            this.groupBox_captureMode.Controls.Add(this.linkLabel6);
-            this.groupBox_captureMode.Controls.Add(this.textBox2);
-            this.groupBox_captureMode.Controls.Add(this.linkLabel5);
-            this.groupBox_captureMode.Controls.Add(this.textBox1);
-            this.groupBox_captureMode.Controls.Add(this.linkLabel4);
-            this.groupBox_captureMode.Controls.Add(this.linkLabel3);
-            this.groupBox_captureMode.Controls.Add(this.button5);
-            this.groupBox_captureMode.Controls.Add(this.button4);
-            this.groupBox_captureMode.Controls.Add(this.label37);
-            this.groupBox_captureMode.Controls.Add(this.label34);
-            this.groupBox_captureMode.Controls.Add(this.linkLabel2);
-            this.groupBox_captureMode.Controls.Add(this.label29);
-            this.groupBox_captureMode.Controls.Add(this.linkLabel1);
-            this.groupBox_captureMode.Controls.Add(this.radioButton3);
-            this.groupBox_captureMode.Controls.Add(this.radioButton2);
-            this.groupBox_captureMode.Controls.Add(this.radioButton1);
+            this.groupBox_captureMode.Controls.Add(this.pictureBox_captureMode);
+            this.groupBox_captureMode.Controls.Add(this.linkLabel_captureModesPdf);
+            this.groupBox_captureMode.Controls.Add(this.linkLabel_conditionsHelp);
+            this.groupBox_captureMode.Controls.Add(this.textBox_loadTolerance);
+            this.groupBox_captureMode.Controls.Add(this.label_loadTolerance);
+            this.groupBox_captureMode.Controls.Add(this.comboBox_rangeType);
+            this.groupBox_captureMode.Controls.Add(this.linkLabel_rangeType);
+            this.groupBox_captureMode.Controls.Add(this.textBox_stabilityWindow);
+            this.groupBox_captureMode.Controls.Add(this.linkLabel_stabilityWindow);
+            this.groupBox_captureMode.Controls.Add(this.textBox_stabilityRange);
+            this.groupBox_captureMode.Controls.Add(this.linkLabel_stabilityRange);
+            this.groupBox_captureMode.Controls.Add(this.textBox_initThreshold);
+            this.groupBox_captureMode.Controls.Add(this.linkLabel_initThreshold);
+            this.groupBox_captureMode.Controls.Add(this.linkLabel_captureConditions);
+            this.groupBox_captureMode.Controls.Add(this.button_clearLoads);
+            this.groupBox_captureMode.Controls.Add(this.button_defineLoads);
+            this.groupBox_captureMode.Controls.Add(this.label_loadsHint);
+            this.groupBox_captureMode.Controls.Add(this.label_loadsSource);
+            this.groupBox_captureMode.Controls.Add(this.linkLabel_loads);
+            this.groupBox_captureMode.Controls.Add(this.label_nextLoadValue);
+            this.groupBox_captureMode.Controls.Add(this.linkLabel_nextLoad);
+            this.groupBox_captureMode.Controls.Add(this.radioButton_automatic);
+            this.groupBox_captureMode.Controls.Add(this.radioButton_semiAutomatic);
+            this.groupBox_captureMode.Controls.Add(this.radioButton_manual);
             this.groupBox_captureMode.Location = new System.Drawing.Point(820, 5);
             this.groupBox_captureMode.Name = "groupBox_captureMode";
             this.groupBox_captureMode.Size = new System.Drawing.Size(440, 445);
             this.groupBox_captureMode.TabIndex = 4;
             this.groupBox_captureMode.Text = "Capture Mode";
             // 
-            // radioButton1
+            // radioButton_manual
             // 
-            this.radioButton1.AutoSize = true;
-            this.radioButton1.Checked = true;
-            this.radioButton1.Location = new System.Drawing.Point(10, 20);
-            this.radioButton1.Name = "radioButton1";
-            this.radioButton1.TabIndex = 0;
-            this.radioButton1.TabStop = true;
-            this.radioButton1.Text = "Manual";
-            this.radioButton1.UseVisualStyleBackColor = true;
-            this.radioButton1.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged);
+            this.radioButton_manual.AutoSize = true;
+            this.radioButton_manual.Checked = true;
+            this.radioButton_manual.Location = new System.Drawing.Point(10, 20);
+            this.radioButton_manual.Name = "radioButton_manual";
+            this.radioButton_manual.TabIndex = 0;
+            this.radioButton_manual.TabStop = true;
+            this.radioButton_manual.Text = "Manual";
+            this.radioButton_manual.UseVisualStyleBackColor = true;
+            this.radioButton_manual.CheckedChanged += new System.EventHandler(this.radioButton_captureMode_CheckedChanged);
             // 
-            // radioButton2
+            // radioButton_semiAutomatic
             // 
-            this.radioButton2.AutoSize = true;
-            this.radioButton2.Location = new System.Drawing.Point(100, 20);
-            this.radioButton2.Name = "radioButton2";
-            this.radioButton2.TabIndex = 1;
-            this.radioButton2.Text = "Semi-Automatic";
-            this.radioButton2.UseVisualStyleBackColor = true;
-            this.radioButton2.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged);
+            this.radioButton_semiAutomatic.AutoSize = true;
+            this.radioButton_semiAutomatic.Location = new System.Drawing.Point(100, 20);
+            this.radioButton_semiAutomatic.Name = "radioButton_semiAutomatic";
+            this.radioButton_semiAutomatic.TabIndex = 1;
+            this.radioButton_semiAutomatic.Text = "Semi-Automatic";
+            this.radioButton_semiAutomatic.UseVisualStyleBackColor = true;
+            this.radioButton_semiAutomatic.CheckedChanged += new System.EventHandler(this.radioButton_captureMode_CheckedChanged);
             // 
-            // radioButton3
+            // radioButton_automatic
             // 
-            this.radioButton3.AutoSize = true;
-            this.radioButton3.Location = new System.Drawing.Point(230, 20);
-            this.radioButton3.Name = "radioButton3";
-            this.radioButton3.TabIndex = 2;
-            this.radioButton3.Text = "Automatic";
-            this.radioButton3.UseVisualStyleBackColor = true;
-            this.radioButton3.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged);
+            this.radioButton_automatic.AutoSize = true;
+            this.radioButton_automatic.Location = new System.Drawing.Point(230, 20);
+            this.radioButton_automatic.Name = "radioButton_automatic";
+            this.radioButton_automatic.TabIndex = 2;
+            this.radioButton_automatic.Text = "Automatic";
+            this.radioButton_automatic.UseVisualStyleBackColor = true;
+            this.radioButton_automatic.CheckedChanged += new System.EventHandler(this.radioButton_captureMode_CheckedChanged);
             // 
-            // linkLabel1
+            // linkLabel_nextLoad
             // 
-            this.linkLabel1.AutoSize = true;
-            this.linkLabel1.Enabled = false;
-            this.linkLabel1.Location = new System.Drawing.Point(10, 52);
-            this.linkLabel1.Name = "linkLabel1";
-            this.linkLabel1.TabIndex = 3;
-            this.linkLabel1.Text = "Next load:";
+            this.linkLabel_nextLoad.AutoSize = true;
+            this.linkLabel_nextLoad.Enabled = false;
+            this.linkLabel_nextLoad.Location = new System.Drawing.Point(10, 52);
+            this.linkLabel_nextLoad.Name = "linkLabel_nextLoad";
+            this.linkLabel_nextLoad.TabIndex = 3;
+            this.linkLabel_nextLoad.Text = "Next load:";
             // 
-            // label29
+            // label_nextLoadValue
             // 
-            this.label29.AutoSize = true;
-            this.label29.Enabled = false;
-            this.label29.Location = new System.Drawing.Point(130, 52);
-            this.label29.Name = "label29";
-            this.label29.TabIndex = 4;
-            this.label29.Text = "No loads defined.";
+            this.label_nextLoadValue.AutoSize = true;
+            this.label_nextLoadValue.Enabled = false;
+            this.label_nextLoadValue.Location = new System.Drawing.Point(130, 52);
+            this.label_nextLoadValue.Name = "label_nextLoadValue";
+            this.label_nextLoadValue.TabIndex = 4;
+            this.label_nextLoadValue.Text = "No loads defined.";
             // 
-            // linkLabel2
+            // linkLabel_loads
             // 
-            this.linkLabel2.AutoSize = true;
-            this.linkLabel2.Enabled = false;
-            this.linkLabel2.Location = new System.Drawing.Point(10, 78);
-            this.linkLabel2.Name = "linkLabel2";
-            this.linkLabel2.TabIndex = 5;
-            this.linkLabel2.Text = "Loads:";
+            this.linkLabel_loads.AutoSize = true;
+            this.linkLabel_loads.Enabled = false;
+            this.linkLabel_loads.Location = new System.Drawing.Point(10, 78);
+            this.linkLabel_loads.Name = "linkLabel_loads";
+            this.linkLabel_loads.TabIndex = 5;
+            this.linkLabel_loads.Text = "Loads:";
             // 
-            // label34
+            // label_loadsSource
             // 
-            this.label34.AutoSize = true;
-            this.label34.Enabled = false;
-            this.label34.Location = new System.Drawing.Point(130, 78);
-            this.label34.Name = "label34";
-            this.label34.TabIndex = 6;
-            this.label34.Text = "taken from the load column of grid 1";
+            this.label_loadsSource.AutoSize = true;
+            this.label_loadsSource.Enabled = false;
+            this.label_loadsSource.Location = new System.Drawing.Point(130, 78);
+            this.label_loadsSource.Name = "label_loadsSource";
+            this.label_loadsSource.TabIndex = 6;
+            this.label_loadsSource.Text = "taken from the load column of grid 1";
             // 
-            // label37
+            // label_loadsHint
             // 
-            this.label37.AutoSize = true;
-            this.label37.Enabled = false;
-            this.label37.Location = new System.Drawing.Point(10, 104);
-            this.label37.Name = "label37";
-            this.label37.TabIndex = 7;
-            this.label37.Text = "Define the loads, then capture each one in turn.";
+            this.label_loadsHint.AutoSize = true;
+            this.label_loadsHint.Enabled = false;
+            this.label_loadsHint.Location = new System.Drawing.Point(10, 104);
+            this.label_loadsHint.Name = "label_loadsHint";
+            this.label_loadsHint.TabIndex = 7;
+            this.label_loadsHint.Text = "Define the loads, then capture each one in turn.";
             // 
-            // button4
+            // button_defineLoads
             // 
-            this.button4.Enabled = false;
-            this.button4.Location = new System.Drawing.Point(10, 128);
-            this.button4.Name = "button4";
-            this.button4.Size = new System.Drawing.Size(130, 30);
-            this.button4.TabIndex = 8;
-            this.button4.Text = "Define Loads";
-            this.button4.UseVisualStyleBackColor = true;
-            this.button4.Click += new System.EventHandler(this.button4_Click_1);
+            this.button_defineLoads.Enabled = false;
+            this.button_defineLoads.Location = new System.Drawing.Point(10, 128);
+            this.button_defineLoads.Name = "button_defineLoads";
+            this.button_defineLoads.Size = new System.Drawing.Size(130, 30);
+            this.button_defineLoads.TabIndex = 8;
+            this.button_defineLoads.Text = "Define Loads";
+            this.button_defineLoads.UseVisualStyleBackColor = true;
+            this.button_defineLoads.Click += new System.EventHandler(this.button_defineLoads_Click);
             // 
-            // button5
+            // button_clearLoads
             // 
-            this.button5.Enabled = false;
-            this.button5.Location = new System.Drawing.Point(150, 128);
-            this.button5.Name = "button5";
-            this.button5.Size = new System.Drawing.Size(130, 30);
-            this.button5.TabIndex = 9;
-            this.button5.Text = "Clear Loads";
-            this.button5.UseVisualStyleBackColor = true;
-            this.button5.Click += new System.EventHandler(this.button5_Click);
+            this.button_clearLoads.Enabled = false;
+            this.button_clearLoads.Location = new System.Drawing.Point(150, 128);
+            this.button_clearLoads.Name = "button_clearLoads";
+            this.button_clearLoads.Size = new System.Drawing.Size(130, 30);
+            this.button_clearLoads.TabIndex = 9;
+            this.button_clearLoads.Text = "Clear Loads";
+            this.button_clearLoads.UseVisualStyleBackColor = true;
+            this.button_clearLoads.Click += new System.EventHandler(this.button_clearLoads_Click);
             // 
-            // linkLabel3
+            // linkLabel_captureConditions
             // 
-            this.linkLabel3.AutoSize = true;
-            this.linkLabel3.Enabled = false;
-            this.linkLabel3.Location = new System.Drawing.Point(10, 172);
-            this.linkLabel3.Name = "linkLabel3";
-            this.linkLabel3.TabIndex = 10;
-            this.linkLabel3.Text = "Capture conditions";
+            this.linkLabel_captureConditions.AutoSize = true;
+            this.linkLabel_captureConditions.Enabled = false;
+            this.linkLabel_captureConditions.Location = new System.Drawing.Point(10, 172);
+            this.linkLabel_captureConditions.Name = "linkLabel_captureConditions";
+            this.linkLabel_captureConditions.TabIndex = 10;
+            this.linkLabel_captureConditions.Text = "Capture conditions";
             // 
-            // linkLabel4
+            // linkLabel_initThreshold
             // 
-            this.linkLabel4.AutoSize = true;
-            this.linkLabel4.Enabled = false;
-            this.linkLabel4.Location = new System.Drawing.Point(10, 198);
-            this.linkLabel4.Name = "linkLabel4";
-            this.linkLabel4.TabIndex = 11;
-            this.linkLabel4.Text = "Initial threshold";
+            this.linkLabel_initThreshold.AutoSize = true;
+            this.linkLabel_initThreshold.Enabled = false;
+            this.linkLabel_initThreshold.Location = new System.Drawing.Point(10, 198);
+            this.linkLabel_initThreshold.Name = "linkLabel_initThreshold";
+            this.linkLabel_initThreshold.TabIndex = 11;
+            this.linkLabel_initThreshold.Text = "Initial threshold";
             // 
-            // textBox1
+            // textBox_initThreshold
             // 
-            this.textBox1.Enabled = false;
-            this.textBox1.Location = new System.Drawing.Point(170, 195);
-            this.textBox1.Name = "textBox1";
-            this.textBox1.Size = new System.Drawing.Size(80, 20);
-            this.textBox1.TabIndex = 12;
-            this.textBox1.Validating += new System.ComponentModel.CancelEventHandler(this.textBox1_Validating);
-            this.textBox1.Validated += new System.EventHandler(this.textBox1_Validated);
+            this.textBox_initThreshold.Enabled = false;
+            this.textBox_initThreshold.Location = new System.Drawing.Point(170, 195);
+            this.textBox_initThreshold.Name = "textBox_initThreshold";
+            this.textBox_initThreshold.Size = new System.Drawing.Size(80, 20);
+            this.textBox_initThreshold.TabIndex = 12;
+            this.textBox_initThreshold.Validating += new System.ComponentModel.CancelEventHandler(this.textBox_initThreshold_Validating);
+            this.textBox_initThreshold.Validated += new System.EventHandler(this.textBox_initThreshold_Validated);
             // 
-            // linkLabel5
+            // linkLabel_stabilityRange
             // 
-            this.linkLabel5.AutoSize = true;
-            this.linkLabel5.Enabled = false;
-            this.linkLabel5.Location = new System.Drawing.Point(10, 224);
-            this.linkLabel5.Name = "linkLabel5";
-            this.linkLabel5.TabIndex = 13;
-            this.linkLabel5.Text = "Stability range";
+            this.linkLabel_stabilityRange.AutoSize = true;
+            this.linkLabel_stabilityRange.Enabled = false;
+            this.linkLabel_stabilityRange.Location = new System.Drawing.Point(10, 224);
+            this.linkLabel_stabilityRange.Name = "linkLabel_stabilityRange";
+            this.linkLabel_stabilityRange.TabIndex = 13;
+            this.linkLabel_stabilityRange.Text = "Stability range";
             // 
-            // textBox2
+            // textBox_stabilityRange
             // 
-            this.textBox2.Enabled = false;
-            this.textBox2.Location = new System.Drawing.Point(170, 221);
-            this.textBox2.Name = "textBox2";
-            this.textBox2.Size = new System.Drawing.Size(80, 20);
-            this.textBox2.TabIndex = 14;
-            this.textBox2.Validating += new System.ComponentModel.CancelEventHandler(this.textBox2_Validating);
-            this.textBox2.Validated += new System.EventHandler(this.textBox2_Validated);
+            this.textBox_stabilityRange.Enabled = false;
+            this.textBox_stabilityRange.Location = new System.Drawing.Point(170, 221);
+            this.textBox_stabilityRange.Name = "textBox_stabilityRange";
+            this.textBox_stabilityRange.Size = new System.Drawing.Size(80, 20);
+            this.textBox_stabilityRange.TabIndex = 14;
+            this.textBox_stabilityRange.Validating += new System.ComponentModel.CancelEventHandler(this.textBox_stabilityRange_Validating);
+            this.textBox_stabilityRange.Validated += new System.EventHandler(this.textBox_stabilityRange_Validated);
             // 
-            // linkLabel6
+            // linkLabel_stabilityWindow
             // 
-            this.linkLabel6.AutoSize = true;
-            this.linkLabel6.Enabled = false;
-            this.linkLabel6.Location = new System.Drawing.Point(10, 250);
-            this.linkLabel6.Name = "linkLabel6";
-            this.linkLabel6.TabIndex = 15;
-            this.linkLabel6.Text = "Stability window (s)";
+            this.linkLabel_stabilityWindow.AutoSize = true;
+            this.linkLabel_stabilityWindow.Enabled = false;
+            this.linkLabel_stabilityWindow.Location = new System.Drawing.Point(10, 250);
+            this.linkLabel_stabilityWindow.Name = "linkLabel_stabilityWindow";
+            this.linkLabel_stabilityWindow.TabIndex = 15;
+            this.linkLabel_stabilityWindow.Text = "Stability window (s)";
             // 
-            // textBox3
+            // textBox_stabilityWindow
             // 
-            this.textBox3.Enabled = false;
-            this.textBox3.Location = new System.Drawing.Point(170, 247);
-            this.textBox3.Name = "textBox3";
-            this.textBox3.Size = new System.Drawing.Size(80, 20);
-            this.textBox3.TabIndex = 16;
-            this.textBox3.Validating += new System.ComponentModel.CancelEventHandler(this.textBox3_Validating);
-            this.textBox3.Validated += new System.EventHandler(this.textBox3_Validated);
+            this.textBox_stabilityWindow.Enabled = false;
+            this.textBox_stabilityWindow.Location = new System.Drawing.Point(170, 247);
+            this.textBox_stabilityWindow.Name = "textBox_stabilityWindow";
+            this.textBox_stabilityWindow.Size = new System.Drawing.Size(80, 20);
+            this.textBox_stabilityWindow.TabIndex = 16;
+            this.textBox_stabilityWindow.Validating += new System.ComponentModel.CancelEventHandler(this.textBox_stabilityWindow_Validating);
+            this.textBox_stabilityWindow.Validated += new System.EventHandler(this.textBox_stabilityWindow_Validated);
             // 
-            // linkLabel7
+            // linkLabel_rangeType
             // 
-            this.linkLabel7.AutoSize = true;
-            this.linkLabel7.Enabled = false;
-            this.linkLabel7.Location = new System.Drawing.Point(10, 276);
-            this.linkLabel7.Name = "linkLabel7";
-            this.linkLabel7.TabIndex = 17;
-            this.linkLabel7.Text = "Range type";
+            this.linkLabel_rangeType.AutoSize = true;
+            this.linkLabel_rangeType.Enabled = false;
+            this.linkLabel_rangeType.Location = new System.Drawing.Point(10, 276);
+            this.linkLabel_rangeType.Name = "linkLabel_rangeType";
+            this.linkLabel_rangeType.TabIndex = 17;
+            this.linkLabel_rangeType.Text = "Range type";
             // 
-            // comboBox8
+            // comboBox_rangeType
             // 
-            this.comboBox8.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBox8.Enabled = false;
-            this.comboBox8.FormattingEnabled = true;
-            this.comboBox8.Items.AddRange(new object[] {
+            this.comboBox_rangeType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox_rangeType.Enabled = false;
+            this.comboBox_rangeType.FormattingEnabled = true;
+            this.comboBox_rangeType.Items.AddRange(new object[] {
             "Absolute",
             "Percent"});
-            this.comboBox8.Location = new System.Drawing.Point(170, 273);
-            this.comboBox8.Name = "comboBox8";
-            this.comboBox8.Size = new System.Drawing.Size(100, 21);
-            this.comboBox8.TabIndex = 18;
+            this.comboBox_rangeType.Location = new System.Drawing.Point(170, 273);
+            this.comboBox_rangeType.Name = "comboBox_rangeType";
+            this.comboBox_rangeType.Size = new System.Drawing.Size(100, 21);
+            this.comboBox_rangeType.TabIndex = 18;
             // 
-            // label48
+            // label_loadTolerance
             // 
-            this.label48.AutoSize = true;
-            this.label48.Enabled = false;
-            this.label48.Location = new System.Drawing.Point(10, 302);
-            this.label48.Name = "label48";
-            this.label48.TabIndex = 19;
-            this.label48.Text = "Load tolerance";
+            this.label_loadTolerance.AutoSize = true;
+            this.label_loadTolerance.Enabled = false;
+            this.label_loadTolerance.Location = new System.Drawing.Point(10, 302);
+            this.label_loadTolerance.Name = "label_loadTolerance";
+            this.label_loadTolerance.TabIndex = 19;
+            this.label_loadTolerance.Text = "Load tolerance";
             // 
-            // textBox4
+            // textBox_loadTolerance
             // 
-            this.textBox4.Enabled = false;
-            this.textBox4.Location = new System.Drawing.Point(170, 299);
-            this.textBox4.Name = "textBox4";
-            this.textBox4.Size = new System.Drawing.Size(80, 20);
-            this.textBox4.TabIndex = 20;
+            this.textBox_loadTolerance.Enabled = false;
+            this.textBox_loadTolerance.Location = new System.Drawing.Point(170, 299);
+            this.textBox_loadTolerance.Name = "textBox_loadTolerance";
+            this.textBox_loadTolerance.Size = new System.Drawing.Size(80, 20);
+            this.textBox_loadTolerance.TabIndex = 20;
             // 
-            // linkLabel8
+            // linkLabel_conditionsHelp
             // 
-            this.linkLabel8.AutoSize = true;
-            this.linkLabel8.Enabled = false;
-            this.linkLabel8.Location = new System.Drawing.Point(10, 335);
-            this.linkLabel8.Name = "linkLabel8";
-            this.linkLabel8.TabIndex = 21;
-            this.linkLabel8.Text = "What do these conditions mean?";
-            this.linkLabel8.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel8_LinkClicked);
+            this.linkLabel_conditionsHelp.AutoSize = true;
+            this.linkLabel_conditionsHelp.Enabled = false;
+            this.linkLabel_conditionsHelp.Location = new System.Drawing.Point(10, 335);
+            this.linkLabel_conditionsHelp.Name = "linkLabel_conditionsHelp";
+            this.linkLabel_conditionsHelp.TabIndex = 21;
+            this.linkLabel_conditionsHelp.Text = "What do these conditions mean?";
+            this.linkLabel_conditionsHelp.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel_conditionsHelp_LinkClicked);
             // 
-            // linkLabel9
+            // linkLabel_captureModesPdf
             // 
-            this.linkLabel9.AutoSize = true;
-            this.linkLabel9.Enabled = false;
-            this.linkLabel9.Location = new System.Drawing.Point(10, 360);
-            this.linkLabel9.Name = "linkLabel9";
-            this.linkLabel9.TabIndex = 22;
-            this.linkLabel9.Text = "How the capture modes work (PDF)";
-            this.linkLabel9.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel9_LinkClicked);
+            this.linkLabel_captureModesPdf.AutoSize = true;
+            this.linkLabel_captureModesPdf.Enabled = false;
+            this.linkLabel_captureModesPdf.Location = new System.Drawing.Point(10, 360);
+            this.linkLabel_captureModesPdf.Name = "linkLabel_captureModesPdf";
+            this.linkLabel_captureModesPdf.TabIndex = 22;
+            this.linkLabel_captureModesPdf.Text = "How the capture modes work (PDF)";
+            this.linkLabel_captureModesPdf.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel_captureModesPdf_LinkClicked);
             // 
-            // pictureBox1
+            // pictureBox_captureMode
             // 
-            this.pictureBox1.Enabled = false;
-            this.pictureBox1.Location = new System.Drawing.Point(320, 50);
-            this.pictureBox1.Name = "pictureBox1";
-            this.pictureBox1.Size = new System.Drawing.Size(100, 100);
-            this.pictureBox1.TabIndex = 23;
-            this.pictureBox1.TabStop = false;
+            this.pictureBox_captureMode.Enabled = false;
+            this.pictureBox_captureMode.Location = new System.Drawing.Point(320, 50);
+            this.pictureBox_captureMode.Name = "pictureBox_captureMode";
+            this.pictureBox_captureMode.Size = new System.Drawing.Size(100, 100);
+            this.pictureBox_captureMode.TabIndex = 23;
+            this.pictureBox_captureMode.TabStop = false;
             // 
             // label_compressionReport
             // 
@@ -2008,35 +2008,35 @@ namespace SolreFen
             this.comboBox_meterSerial2.Size = new System.Drawing.Size(260, 21);
             this.comboBox_meterSerial2.TabIndex = 7;
             // 
-            // button1
+            // button_portOpen
             // 
-            this.button1.Location = new System.Drawing.Point(10, 245);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(140, 34);
-            this.button1.TabIndex = 6;
-            this.button1.Text = "Is Port Open?";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.button_portOpen.Location = new System.Drawing.Point(10, 245);
+            this.button_portOpen.Name = "button_portOpen";
+            this.button_portOpen.Size = new System.Drawing.Size(140, 34);
+            this.button_portOpen.TabIndex = 6;
+            this.button_portOpen.Text = "Is Port Open?";
+            this.button_portOpen.UseVisualStyleBackColor = true;
+            this.button_portOpen.Click += new System.EventHandler(this.button_portOpen_Click);
             // 
-            // button9
+            // button_portFree
             // 
-            this.button9.Location = new System.Drawing.Point(160, 245);
-            this.button9.Name = "button9";
-            this.button9.Size = new System.Drawing.Size(140, 34);
-            this.button9.TabIndex = 7;
-            this.button9.Text = "Is Port Free?";
-            this.button9.UseVisualStyleBackColor = true;
-            this.button9.Click += new System.EventHandler(this.button4_Click);
+            this.button_portFree.Location = new System.Drawing.Point(160, 245);
+            this.button_portFree.Name = "button_portFree";
+            this.button_portFree.Size = new System.Drawing.Size(140, 34);
+            this.button_portFree.TabIndex = 7;
+            this.button_portFree.Text = "Is Port Free?";
+            this.button_portFree.UseVisualStyleBackColor = true;
+            this.button_portFree.Click += new System.EventHandler(this.button_portFree_Click);
             // 
-            // button3
+            // button_metersLiveReading
             // 
-            this.button3.Location = new System.Drawing.Point(310, 245);
-            this.button3.Name = "button3";
-            this.button3.Size = new System.Drawing.Size(160, 34);
-            this.button3.TabIndex = 8;
-            this.button3.Text = "Go to Live Reading";
-            this.button3.UseVisualStyleBackColor = true;
-            this.button3.Click += new System.EventHandler(this.button3_Click);
+            this.button_metersLiveReading.Location = new System.Drawing.Point(310, 245);
+            this.button_metersLiveReading.Name = "button_metersLiveReading";
+            this.button_metersLiveReading.Size = new System.Drawing.Size(160, 34);
+            this.button_metersLiveReading.TabIndex = 8;
+            this.button_metersLiveReading.Text = "Go to Live Reading";
+            this.button_metersLiveReading.UseVisualStyleBackColor = true;
+            this.button_metersLiveReading.Click += new System.EventHandler(this.button_metersLiveReading_Click);
             // 
             // loadColumn
             // 
@@ -2093,42 +2093,42 @@ namespace SolreFen
             // contextMenuStrip_compressionReport
             // 
             this.contextMenuStrip_compressionReport.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItem1,
-            this.toolStripMenuItem2});
+            this.selectAllCompressionToolStripMenuItem,
+            this.copyCompressionToolStripMenuItem});
             this.contextMenuStrip_compressionReport.Name = "contextMenuStrip_compressionReport";
             this.contextMenuStrip_compressionReport.Size = new System.Drawing.Size(210, 48);
             // 
-            // toolStripMenuItem1
+            // selectAllCompressionToolStripMenuItem
             // 
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(209, 22);
-            this.toolStripMenuItem1.Text = "Select All";
+            this.selectAllCompressionToolStripMenuItem.Name = "selectAllCompressionToolStripMenuItem";
+            this.selectAllCompressionToolStripMenuItem.Size = new System.Drawing.Size(209, 22);
+            this.selectAllCompressionToolStripMenuItem.Text = "Select All";
             // 
-            // toolStripMenuItem2
+            // copyCompressionToolStripMenuItem
             // 
-            this.toolStripMenuItem2.Name = "toolStripMenuItem2";
-            this.toolStripMenuItem2.Size = new System.Drawing.Size(209, 22);
-            this.toolStripMenuItem2.Text = "Copy";
+            this.copyCompressionToolStripMenuItem.Name = "copyCompressionToolStripMenuItem";
+            this.copyCompressionToolStripMenuItem.Size = new System.Drawing.Size(209, 22);
+            this.copyCompressionToolStripMenuItem.Text = "Copy";
             // 
             // contextMenuStrip_tensionReport
             // 
             this.contextMenuStrip_tensionReport.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.selectAllToolStripMenuItem1,
-            this.copyToolStripMenuItem1});
+            this.selectAllTensionToolStripMenuItem,
+            this.copyTensionToolStripMenuItem});
             this.contextMenuStrip_tensionReport.Name = "contextMenuStrip_tensionReport";
             this.contextMenuStrip_tensionReport.Size = new System.Drawing.Size(210, 48);
             // 
-            // selectAllToolStripMenuItem1
+            // selectAllTensionToolStripMenuItem
             // 
-            this.selectAllToolStripMenuItem1.Name = "selectAllToolStripMenuItem1";
-            this.selectAllToolStripMenuItem1.Size = new System.Drawing.Size(209, 22);
-            this.selectAllToolStripMenuItem1.Text = "Select All";
+            this.selectAllTensionToolStripMenuItem.Name = "selectAllTensionToolStripMenuItem";
+            this.selectAllTensionToolStripMenuItem.Size = new System.Drawing.Size(209, 22);
+            this.selectAllTensionToolStripMenuItem.Text = "Select All";
             // 
-            // copyToolStripMenuItem1
+            // copyTensionToolStripMenuItem
             // 
-            this.copyToolStripMenuItem1.Name = "copyToolStripMenuItem1";
-            this.copyToolStripMenuItem1.Size = new System.Drawing.Size(209, 22);
-            this.copyToolStripMenuItem1.Text = "Copy";
+            this.copyTensionToolStripMenuItem.Name = "copyTensionToolStripMenuItem";
+            this.copyTensionToolStripMenuItem.Size = new System.Drawing.Size(209, 22);
+            this.copyTensionToolStripMenuItem.Text = "Copy";
             // 
             // timer_readSerial
             // 
@@ -2148,16 +2148,16 @@ namespace SolreFen
             this.timer_systemTime.Enabled = true;
             this.timer_systemTime.Interval = 1000;
             // 
-            // backgroundWorker1
+            // backgroundWorker_discovery
             // 
-            this.backgroundWorker1.WorkerReportsProgress = true;
-            this.backgroundWorker1.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorker1_DoWork);
-            this.backgroundWorker1.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.backgroundWorker1_ProgressChanged);
-            this.backgroundWorker1.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundWorker1_RunWorkerCompleted);
+            this.backgroundWorker_discovery.WorkerReportsProgress = true;
+            this.backgroundWorker_discovery.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorker_discovery_DoWork);
+            this.backgroundWorker_discovery.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.backgroundWorker_discovery_ProgressChanged);
+            this.backgroundWorker_discovery.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundWorker_discovery_RunWorkerCompleted);
             // 
-            // mainMenu1
+            // mainMenu
             // 
-            this.mainMenu1.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+            this.mainMenu.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
             this.menuItem_file,
             this.menuItem_help});
             // 
@@ -2192,7 +2192,7 @@ namespace SolreFen
             this.ClientSize = new System.Drawing.Size(1280, 800);
             this.Controls.Add(this.tabControl);
             this.Controls.Add(this.panel_resetMeter);
-            this.Menu = this.mainMenu1;
+            this.Menu = this.mainMenu;
             this.Name = "MainForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Load Cell Calibration";
@@ -2206,7 +2206,7 @@ namespace SolreFen
             this.groupBox_export.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_TensionReport)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView_CompressionReport)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox_captureMode)).EndInit();
             this.groupBox_captureMode.ResumeLayout(false);
             this.groupBox_captureMode.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.trackBar_refreshSpeed)).EndInit();
@@ -2304,15 +2304,15 @@ namespace SolreFen
         private System.Windows.Forms.Label label_forceUnits;
         private System.Windows.Forms.ComboBox comboBox_forceUnits;
         private System.Windows.Forms.Label label_capture;
-        private System.Windows.Forms.ComboBox comboBox2;
+        private System.Windows.Forms.ComboBox comboBox_captureMode;
         private System.Windows.Forms.Button button_enableRead;
         private System.Windows.Forms.Button button_holdRead;
         private System.Windows.Forms.Button button_Tare;
         private System.Windows.Forms.Button button_captureData;
         private System.Windows.Forms.Button button_clearData;
         private System.Windows.Forms.Label label_disableMeters;
-        private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label_metersLocked;
+        private System.Windows.Forms.Label label_holdToStop;
         private System.Windows.Forms.GroupBox groupBox_meter2;
         private System.Windows.Forms.Label label_rawReading2;
         private System.Windows.Forms.TextBox textBox_direcMeterReading2;
@@ -2322,22 +2322,22 @@ namespace SolreFen
         private System.Windows.Forms.Label label_forceUnits2;
         private System.Windows.Forms.ComboBox comboBox_forceUnits2;
         private System.Windows.Forms.Label label_capture2;
-        private System.Windows.Forms.ComboBox comboBox1;
+        private System.Windows.Forms.ComboBox comboBox_captureMode2;
         private System.Windows.Forms.Button button_enableRead2;
         private System.Windows.Forms.Button button_holdRead2;
         private System.Windows.Forms.Button button_Tare2;
         private System.Windows.Forms.Button button_captureData2;
         private System.Windows.Forms.Button button_clearData2;
         private System.Windows.Forms.Label label_maxCapacity;
-        private System.Windows.Forms.Button button6;
-        private System.Windows.Forms.Label label47;
+        private System.Windows.Forms.Button button_fillLoads;
+        private System.Windows.Forms.Label label_unitUnderTest;
         private System.Windows.Forms.GroupBox groupBox_both;
-        private System.Windows.Forms.Button button7;
-        private System.Windows.Forms.Button button8;
-        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button button_tareBoth;
+        private System.Windows.Forms.Button button_captureBoth;
+        private System.Windows.Forms.Button button_autoCapture;
         private System.Windows.Forms.Button button_sendReport;
-        private System.Windows.Forms.Button button12;
-        private System.Windows.Forms.Button button13;
+        private System.Windows.Forms.Button button_writeGrid;
+        private System.Windows.Forms.Button button_writeGrid2;
         private System.Windows.Forms.GroupBox groupBox_settings;
         private System.Windows.Forms.Label label_dataPoints;
         private System.Windows.Forms.Label label_numberRuns;
@@ -2347,30 +2347,30 @@ namespace SolreFen
         private System.Windows.Forms.Label label_refreshSpeed;
         private System.Windows.Forms.TrackBar trackBar_refreshSpeed;
         private System.Windows.Forms.GroupBox groupBox_captureMode;
-        private System.Windows.Forms.RadioButton radioButton1;
-        private System.Windows.Forms.RadioButton radioButton2;
-        private System.Windows.Forms.RadioButton radioButton3;
-        private System.Windows.Forms.LinkLabel linkLabel1;
-        private System.Windows.Forms.Label label29;
-        private System.Windows.Forms.LinkLabel linkLabel2;
-        private System.Windows.Forms.Label label34;
-        private System.Windows.Forms.Label label37;
-        private System.Windows.Forms.Button button4;
-        private System.Windows.Forms.Button button5;
-        private System.Windows.Forms.LinkLabel linkLabel3;
-        private System.Windows.Forms.LinkLabel linkLabel4;
-        private System.Windows.Forms.TextBox textBox1;
-        private System.Windows.Forms.LinkLabel linkLabel5;
-        private System.Windows.Forms.TextBox textBox2;
-        private System.Windows.Forms.LinkLabel linkLabel6;
-        private System.Windows.Forms.TextBox textBox3;
-        private System.Windows.Forms.LinkLabel linkLabel7;
-        private System.Windows.Forms.ComboBox comboBox8;
-        private System.Windows.Forms.Label label48;
-        private System.Windows.Forms.TextBox textBox4;
-        private System.Windows.Forms.LinkLabel linkLabel8;
-        private System.Windows.Forms.LinkLabel linkLabel9;
-        private System.Windows.Forms.PictureBox pictureBox1;
+        private System.Windows.Forms.RadioButton radioButton_manual;
+        private System.Windows.Forms.RadioButton radioButton_semiAutomatic;
+        private System.Windows.Forms.RadioButton radioButton_automatic;
+        private System.Windows.Forms.LinkLabel linkLabel_nextLoad;
+        private System.Windows.Forms.Label label_nextLoadValue;
+        private System.Windows.Forms.LinkLabel linkLabel_loads;
+        private System.Windows.Forms.Label label_loadsSource;
+        private System.Windows.Forms.Label label_loadsHint;
+        private System.Windows.Forms.Button button_defineLoads;
+        private System.Windows.Forms.Button button_clearLoads;
+        private System.Windows.Forms.LinkLabel linkLabel_captureConditions;
+        private System.Windows.Forms.LinkLabel linkLabel_initThreshold;
+        private System.Windows.Forms.TextBox textBox_initThreshold;
+        private System.Windows.Forms.LinkLabel linkLabel_stabilityRange;
+        private System.Windows.Forms.TextBox textBox_stabilityRange;
+        private System.Windows.Forms.LinkLabel linkLabel_stabilityWindow;
+        private System.Windows.Forms.TextBox textBox_stabilityWindow;
+        private System.Windows.Forms.LinkLabel linkLabel_rangeType;
+        private System.Windows.Forms.ComboBox comboBox_rangeType;
+        private System.Windows.Forms.Label label_loadTolerance;
+        private System.Windows.Forms.TextBox textBox_loadTolerance;
+        private System.Windows.Forms.LinkLabel linkLabel_conditionsHelp;
+        private System.Windows.Forms.LinkLabel linkLabel_captureModesPdf;
+        private System.Windows.Forms.PictureBox pictureBox_captureMode;
         private System.Windows.Forms.Label label_compressionReport;
         private System.Windows.Forms.Label label_tensionReport;
         private System.Windows.Forms.GroupBox groupBox_export;
@@ -2404,20 +2404,20 @@ namespace SolreFen
         private System.Windows.Forms.ComboBox comboBox_baudRate2;
         private System.Windows.Forms.Label label_meterSerial2;
         private System.Windows.Forms.ComboBox comboBox_meterSerial2;
-        private System.Windows.Forms.Button button1;
-        private System.Windows.Forms.Button button9;
-        private System.Windows.Forms.Button button3;
+        private System.Windows.Forms.Button button_portOpen;
+        private System.Windows.Forms.Button button_portFree;
+        private System.Windows.Forms.Button button_metersLiveReading;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip_liveReading;
         private System.Windows.Forms.ToolStripMenuItem selectAllToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem copyToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem recaptureSelectedPointToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem clearSelectedToolStripMenuItem;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip_compressionReport;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
+        private System.Windows.Forms.ToolStripMenuItem selectAllCompressionToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem copyCompressionToolStripMenuItem;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip_tensionReport;
-        private System.Windows.Forms.ToolStripMenuItem selectAllToolStripMenuItem1;
-        private System.Windows.Forms.ToolStripMenuItem copyToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem selectAllTensionToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem copyTensionToolStripMenuItem;
         private System.Windows.Forms.DataGridViewTextBoxColumn loadColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn loadColumn2;
         private System.Windows.Forms.DataGridViewTextBoxColumn tensionColumn;
@@ -2430,10 +2430,10 @@ namespace SolreFen
         private System.IO.Ports.SerialPort serialPort;
         private System.IO.Ports.SerialPort serialPort2;
         private System.IO.Ports.SerialPort serialPort_comPort;
-        private System.ComponentModel.BackgroundWorker backgroundWorker1;
+        private System.ComponentModel.BackgroundWorker backgroundWorker_discovery;
         private System.Windows.Forms.SaveFileDialog saveFileDialog_coeffs;
         private System.Windows.Forms.SaveFileDialog saveFileDialog_coeffs2;
-        private System.Windows.Forms.MainMenu mainMenu1;
+        private System.Windows.Forms.MainMenu mainMenu;
         private System.Windows.Forms.MenuItem menuItem_file;
         private System.Windows.Forms.MenuItem menuItem_Exit;
         private System.Windows.Forms.MenuItem menuItem_help;
@@ -2494,7 +2494,7 @@ namespace SolreFen
             this.ResumeLayout();
         }
 
-        private void button3_Click(object sender, EventArgs e)
+        private void button_metersLiveReading_Click(object sender, EventArgs e)
         {
             tabControl.SelectedIndex = 1;
         }
@@ -2535,12 +2535,12 @@ namespace SolreFen
             }
         }
 
-        private void button6_Click(object sender, EventArgs e) {
-            if (String.IsNullOrEmpty(textBox5.Text)) {
+        private void button_fillLoads_Click(object sender, EventArgs e) {
+            if (String.IsNullOrEmpty(textBox_maxCapacity.Text)) {
                 return;
             } else {
                 int max_Load = 0;
-                if(!Int32.TryParse(textBox5.Text, out max_Load)) {
+                if(!Int32.TryParse(textBox_maxCapacity.Text, out max_Load)) {
                     MessageBox.Show("Please enter a valid integer for Max Capacity.");
                 } else {
                     for (int i = 1; i <= trackBar_dataPoints.Value; i++) {
@@ -2562,15 +2562,15 @@ namespace SolreFen
         }
 
         private void comboBox_forceMode2_SelectedIndexChanged(object sender, EventArgs e) {
-            label45.Text = string.Format("Extracted mV/V Reading as in {0}", comboBox_forceMode2.Text);
+            label_extracted_mvv2.Text = string.Format("Extracted mV/V Reading as in {0}", comboBox_forceMode2.Text);
         }
 
-        private void button7_Click(object sender, EventArgs e) {
+        private void button_tareBoth_Click(object sender, EventArgs e) {
             enable_Tare_click(null, null);
             enable_Tare_click2(null, null);
         }
 
-        private void button8_Click_1(object sender, EventArgs e) {
+        private void button_captureBoth_Click(object sender, EventArgs e) {
             button_captureData_Click(null, null);
             button_captureData_Click2(null, null);
         }

@@ -19,7 +19,7 @@ namespace SolreFen
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        void backgroundWorker_discovery_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             string[] comPortlist = null; //raw port list seperated by coma
             string[] comPort = null; // com-10
@@ -42,7 +42,7 @@ namespace SolreFen
                 {
                     // e.Result is the array returned by Discover_Devices. It has one
                     // "port,baud,type,serial" string per detected device.
-                    comPortlist = (string[])e.Result;  // take the final result from the finished backgroundworker "backgroundWorker1.DoWork" event
+                    comPortlist = (string[])e.Result;  // take the final result from the finished backgroundworker "backgroundWorker_discovery.DoWork" event
                     comPort = new string[comPortlist.Length];
                     baudRate = new string[comPortlist.Length];
                     meterType = new string[comPortlist.Length];
@@ -148,7 +148,7 @@ namespace SolreFen
         /// This meathod show what is being checked during the detection process.
         /// </summary>
         /// <param name="sender"></param>
-        void backgroundWorker1_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        void backgroundWorker_discovery_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             string[] comPorts = null;
 

@@ -10,7 +10,7 @@ namespace SolreFen
     public partial class MainForm : System.Windows.Forms.Form
     {
         // Click event handler for the edit button.
-        private void button2_Click(object sender, System.EventArgs e)
+        private void button_coeffUpdate_Click(object sender, System.EventArgs e)
         {
             //New button for coeffs, disabled when editing
             button_newLoadCell.Enabled = false;
@@ -41,7 +41,7 @@ namespace SolreFen
         }
 
         // Click event handler for the force unit two edit button.
-        private void button2_Click2(object sender, System.EventArgs e)
+        private void button_coeffUpdate_Click2(object sender, System.EventArgs e)
         {
             //New button for coeffs, disabled when editing
             button_newLoadCell2.Enabled = false;
@@ -144,7 +144,7 @@ namespace SolreFen
         }
 
         // Scroll event handler for the trackbar that sets the desired number of data points per test
-        private void trackBar3_Scroll(object sender, System.EventArgs e)
+        private void trackBar_dataPoints_Scroll(object sender, System.EventArgs e)
         {
             int i, k, j, temp;
             DialogResult r;
@@ -232,7 +232,7 @@ namespace SolreFen
         private void button_refreshPorts_Click(object sender, System.EventArgs e)
         {
             // A scan still running fills the lists itself when it ends.
-            if (backgroundWorker1.IsBusy)
+            if (backgroundWorker_discovery.IsBusy)
             {
                 return;
             }
@@ -263,7 +263,7 @@ namespace SolreFen
         #endregion
 
         #region LiveReading Tab Click Event
-        private void tabPage_liveReading_Click(object sender, System.EventArgs e)
+        private void tabControl_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             int i, j, k, l;
             Exception myExp = null;
@@ -371,7 +371,7 @@ namespace SolreFen
 
         #region Live Reading buttons
         //Button for live readings
-        private void button_liveReading_Click_1(object sender, System.EventArgs e)
+        private void button_liveReading_Click(object sender, System.EventArgs e)
         {
             // Index 1 is the live reading tab, which is the same index the tab handler checks for.
             tabControl.SelectedIndex = 1;
@@ -380,7 +380,7 @@ namespace SolreFen
 
         #region Serial Settings Tab
         //Button to show whether the serial port is open
-        private void button1_Click(object sender, EventArgs e)
+        private void button_portOpen_Click(object sender, EventArgs e)
         {
             // This reports only the first serial port's open state.
             bool temp = serialPort.IsOpen;
@@ -390,7 +390,7 @@ namespace SolreFen
 
         #region Calibration Tab
         // Save the coefficient file
-        private void button1_Click_1(object sender, EventArgs e)
+        private void button_saveCoeffs_Click(object sender, EventArgs e)
         {
             int i;
             Stream myStream = null;
@@ -468,7 +468,7 @@ namespace SolreFen
         }
 
         // Save the coefficient file
-        private void button1_Click_two(object sender, EventArgs e)
+        private void button_saveCoeffs_Click2(object sender, EventArgs e)
         {
             int i;
             Stream myStream = null;
@@ -639,7 +639,7 @@ namespace SolreFen
         } //End of coefficient file change logic
 
         //Clears textbox and locks for changes.  Essentially a power off or cancel button
-        private void button2_Click_1(object sender, System.EventArgs e)
+        private void button_discardCoeffs_Click(object sender, System.EventArgs e)
         {
             //Lock the forces again
             textBox_compressionCoeffs.ReadOnly = true;
@@ -675,7 +675,7 @@ namespace SolreFen
         }
 
         //Clears textbox and locks for changes.  Essentially a power off or cancel button
-        private void button2_Click_two(object sender, System.EventArgs e)
+        private void button_discardCoeffs_Click2(object sender, System.EventArgs e)
         {
             //Lock the forces again
             textBox_compressionCoeffs2.ReadOnly = true;
@@ -1036,7 +1036,7 @@ namespace SolreFen
                 progressBar_comDetect.Visible = true;
 
                 //Start endpoint detection in background
-                backgroundWorker1.RunWorkerAsync(tempPortArray);
+                backgroundWorker_discovery.RunWorkerAsync(tempPortArray);
             }
             catch (Exception)
             {
@@ -1044,13 +1044,13 @@ namespace SolreFen
             }
         }//End get COM function
 
-        private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
+        private void backgroundWorker_discovery_DoWork(object sender, DoWorkEventArgs e)
         {
-            BackgroundWorker backgroundWorker1 = null;
-            backgroundWorker1 = sender as BackgroundWorker;
+            BackgroundWorker backgroundWorker_discovery = null;
+            backgroundWorker_discovery = sender as BackgroundWorker;
             // This runs on the worker thread, so Discover_Devices must not touch controls
             // directly. Its return value reaches the completion handler through e.Result.
-            e.Result = Discover_Devices((string[])e.Argument, backgroundWorker1, e);
+            e.Result = Discover_Devices((string[])e.Argument, backgroundWorker_discovery, e);
         }
         #endregion
     }//End of main form class    

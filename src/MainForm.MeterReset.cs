@@ -799,13 +799,13 @@ namespace SolreFen
         {
         }//button2_Click_2()
 
-        private void button1_Click_2(object sender, System.EventArgs e)
+        private void button_clearData_Click(object sender, System.EventArgs e)
         {            
             dataGridView_liveReading.Rows.Clear();
             // Rows.Add(int) appends that many blank rows, so the grid ends up with exactly
             // trackBar_dataPoints.Value rows plus any new-row placeholder.
             dataGridView_liveReading.Rows.Add(trackBar_dataPoints.Value);
-        }//button1_Click_2()        
+        }//button_clearData_Click()        
 
         private void trackBar_decimalPrecision_Scroll(object sender, System.EventArgs e)
         {

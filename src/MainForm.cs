@@ -34,26 +34,26 @@ namespace SolreFen
         {
             this.menuItem_Exit.Click -= new EventHandler(Exit_Program);
             this.menuItem_aboutSyrevia.Click -= new EventHandler(this.menuItem_aboutSyrevia_Click);
-            this.trackBar_dataPoints.ValueChanged -= new EventHandler(this.trackBar3_Scroll);
-            this.trackBar_dataPoints.Scroll -= new EventHandler(this.trackBar3_Scroll);
+            this.trackBar_dataPoints.ValueChanged -= new EventHandler(this.trackBar_dataPoints_Scroll);
+            this.trackBar_dataPoints.Scroll -= new EventHandler(this.trackBar_dataPoints_Scroll);
             this.trackBar_decimalPrecision.Scroll -= new EventHandler(this.trackBar_decimalPrecision_Scroll);
             this.trackBar_numberRuns.Scroll -= new EventHandler(this.trackBar_numberRuns_Scroll);
-            this.trackBar_refreshSpeed.Scroll -= new EventHandler(this.trackBar1_Scroll);
+            this.trackBar_refreshSpeed.Scroll -= new EventHandler(this.trackBar_refreshSpeed_Scroll);
             this.comboBox_loadCellSelect.SelectedIndexChanged -= new EventHandler(this.comboBox_loadCellSelect_SelectedIndexChanged);
-            this.tabControl.SelectedIndexChanged -= new EventHandler(this.tabPage_liveReading_Click);
-            this.button_discardCoeffs.Click -= new EventHandler(this.button2_Click_1);
-            this.button_discardCoeffs2.Click -= new EventHandler(this.button2_Click_two);
-            this.button_saveCoeffs.Click -= new EventHandler(this.button1_Click_1);
-            this.button_saveCoeffs2.Click -= new EventHandler(this.button1_Click_two);
+            this.tabControl.SelectedIndexChanged -= new EventHandler(this.tabControl_SelectedIndexChanged);
+            this.button_discardCoeffs.Click -= new EventHandler(this.button_discardCoeffs_Click);
+            this.button_discardCoeffs2.Click -= new EventHandler(this.button_discardCoeffs_Click2);
+            this.button_saveCoeffs.Click -= new EventHandler(this.button_saveCoeffs_Click);
+            this.button_saveCoeffs2.Click -= new EventHandler(this.button_saveCoeffs_Click2);
             this.button_refreshPorts.Click -= new EventHandler(this.button_refreshPorts_Click);
             this.textBox_coeffFile.TextChanged -= new EventHandler(this.textBox_coeffFile_TextChanged);
-            this.button_coeffUpdate.Click -= new EventHandler(this.button2_Click);
-            this.button_coeffUpdate2.Click -= new EventHandler(this.button2_Click2);
+            this.button_coeffUpdate.Click -= new EventHandler(this.button_coeffUpdate_Click);
+            this.button_coeffUpdate2.Click -= new EventHandler(this.button_coeffUpdate_Click2);
             this.button_newLoadCell.Click -= new EventHandler(this.button_new_Click);
             this.button_newLoadCell2.Click -= new EventHandler(this.button_new_Click2);
-            this.button_liveReading.Click -= new EventHandler(this.button_liveReading_Click_1);
+            this.button_liveReading.Click -= new EventHandler(this.button_liveReading_Click);
             this.comboBox_meterSelect.SelectedIndexChanged -= new EventHandler(this.comboBox_meterSelect_SelectedIndexChanged);
-            this.button_clearData.Click -= new EventHandler(this.button1_Click_2);
+            this.button_clearData.Click -= new EventHandler(this.button_clearData_Click);
             this.button_sendReport.Click -= new EventHandler(this.button_sendReport_Click);
             this.selectAllToolStripMenuItem.Click -= new EventHandler(this.selectAllToolStripMenuItem_Click);
             this.copyToolStripMenuItem.Click -= new EventHandler(this.copyToolStripMenuItem_Click);
@@ -66,37 +66,37 @@ namespace SolreFen
             this.button_Tare.Click -= new EventHandler(this.enable_Tare_click);
             this.checkBox_incError.CheckedChanged -= new EventHandler(this.checkBox_incError_CheckedChanged);
             this.button_exportData.Click -= new EventHandler(this.button_exportData_Click);
-            this.selectAllToolStripMenuItem1.Click -= new EventHandler(this.selectAllTension_Click);
-            this.copyToolStripMenuItem1.Click -= new EventHandler(this.copyTension_Click);
-            this.toolStripMenuItem1.Click -= new EventHandler(this.selectAllCompression_Click);
-            this.toolStripMenuItem2.Click -= new EventHandler(this.copyCompression_Click);
+            this.selectAllTensionToolStripMenuItem.Click -= new EventHandler(this.selectAllTension_Click);
+            this.copyTensionToolStripMenuItem.Click -= new EventHandler(this.copyTension_Click);
+            this.selectAllCompressionToolStripMenuItem.Click -= new EventHandler(this.selectAllCompression_Click);
+            this.copyCompressionToolStripMenuItem.Click -= new EventHandler(this.copyCompression_Click);
             this.timer_readSerial.Tick -= new EventHandler(this.serial_readline_Tick);
-            this.timer_systemTime.Tick -= new EventHandler(this.timer2_Tick);
+            this.timer_systemTime.Tick -= new EventHandler(this.timer_systemTime_Tick);
             this.timer_flashDetectDevice.Tick -= new EventHandler(this.timer_flashDetectDevice_Tick);
             this.Load -= new EventHandler(this.MainForm_Load);
             this.SizeChanged -= new EventHandler(this.MainForm_SizeChanged);
             this.menuItem_Exit.Click += new EventHandler(Exit_Program);
             this.menuItem_aboutSyrevia.Click += new EventHandler(this.menuItem_aboutSyrevia_Click);
-            this.trackBar_dataPoints.ValueChanged += new EventHandler(this.trackBar3_Scroll);
-            this.trackBar_dataPoints.Scroll += new EventHandler(this.trackBar3_Scroll);
+            this.trackBar_dataPoints.ValueChanged += new EventHandler(this.trackBar_dataPoints_Scroll);
+            this.trackBar_dataPoints.Scroll += new EventHandler(this.trackBar_dataPoints_Scroll);
             this.trackBar_decimalPrecision.Scroll += new EventHandler(this.trackBar_decimalPrecision_Scroll);
             this.trackBar_numberRuns.Scroll += new EventHandler(this.trackBar_numberRuns_Scroll);
-            this.trackBar_refreshSpeed.Scroll += new EventHandler(this.trackBar1_Scroll);
+            this.trackBar_refreshSpeed.Scroll += new EventHandler(this.trackBar_refreshSpeed_Scroll);
             this.comboBox_loadCellSelect.SelectedIndexChanged += new EventHandler(this.comboBox_loadCellSelect_SelectedIndexChanged);
-            this.tabControl.SelectedIndexChanged += new EventHandler(this.tabPage_liveReading_Click);
-            this.button_discardCoeffs.Click += new EventHandler(this.button2_Click_1);
-            this.button_discardCoeffs2.Click += new EventHandler(this.button2_Click_two);
-            this.button_saveCoeffs.Click += new EventHandler(this.button1_Click_1);
-            this.button_saveCoeffs2.Click += new EventHandler(this.button1_Click_two);
+            this.tabControl.SelectedIndexChanged += new EventHandler(this.tabControl_SelectedIndexChanged);
+            this.button_discardCoeffs.Click += new EventHandler(this.button_discardCoeffs_Click);
+            this.button_discardCoeffs2.Click += new EventHandler(this.button_discardCoeffs_Click2);
+            this.button_saveCoeffs.Click += new EventHandler(this.button_saveCoeffs_Click);
+            this.button_saveCoeffs2.Click += new EventHandler(this.button_saveCoeffs_Click2);
             this.button_refreshPorts.Click += new EventHandler(this.button_refreshPorts_Click);
             this.textBox_coeffFile.TextChanged += new EventHandler(this.textBox_coeffFile_TextChanged);
-            this.button_coeffUpdate.Click += new EventHandler(this.button2_Click);
-            this.button_coeffUpdate2.Click += new EventHandler(this.button2_Click2);
+            this.button_coeffUpdate.Click += new EventHandler(this.button_coeffUpdate_Click);
+            this.button_coeffUpdate2.Click += new EventHandler(this.button_coeffUpdate_Click2);
             this.button_newLoadCell.Click += new EventHandler(this.button_new_Click);
             this.button_newLoadCell2.Click += new EventHandler(this.button_new_Click2);
-            this.button_liveReading.Click += new EventHandler(this.button_liveReading_Click_1);
+            this.button_liveReading.Click += new EventHandler(this.button_liveReading_Click);
             this.comboBox_meterSelect.SelectedIndexChanged += new EventHandler(this.comboBox_meterSelect_SelectedIndexChanged);
-            this.button_clearData.Click += new EventHandler(this.button1_Click_2);
+            this.button_clearData.Click += new EventHandler(this.button_clearData_Click);
             this.button_sendReport.Click += new EventHandler(this.button_sendReport_Click);
             this.selectAllToolStripMenuItem.Click += new EventHandler(this.selectAllToolStripMenuItem_Click);
             this.copyToolStripMenuItem.Click += new EventHandler(this.copyToolStripMenuItem_Click);
@@ -109,12 +109,12 @@ namespace SolreFen
             this.button_Tare.Click += new EventHandler(this.enable_Tare_click);
             this.checkBox_incError.CheckedChanged += new EventHandler(this.checkBox_incError_CheckedChanged);
             this.button_exportData.Click += new EventHandler(this.button_exportData_Click);
-            this.selectAllToolStripMenuItem1.Click += new EventHandler(this.selectAllTension_Click);
-            this.copyToolStripMenuItem1.Click += new EventHandler(this.copyTension_Click);
-            this.toolStripMenuItem1.Click += new EventHandler(this.selectAllCompression_Click);
-            this.toolStripMenuItem2.Click += new EventHandler(this.copyCompression_Click);
+            this.selectAllTensionToolStripMenuItem.Click += new EventHandler(this.selectAllTension_Click);
+            this.copyTensionToolStripMenuItem.Click += new EventHandler(this.copyTension_Click);
+            this.selectAllCompressionToolStripMenuItem.Click += new EventHandler(this.selectAllCompression_Click);
+            this.copyCompressionToolStripMenuItem.Click += new EventHandler(this.copyCompression_Click);
             this.timer_readSerial.Tick += new EventHandler(this.serial_readline_Tick);
-            this.timer_systemTime.Tick += new EventHandler(this.timer2_Tick);
+            this.timer_systemTime.Tick += new EventHandler(this.timer_systemTime_Tick);
             this.timer_flashDetectDevice.Tick += new EventHandler(this.timer_flashDetectDevice_Tick);
             this.Load += new EventHandler(this.MainForm_Load);
             this.SizeChanged += new EventHandler(this.MainForm_SizeChanged);
@@ -126,10 +126,10 @@ namespace SolreFen
             Initialize_LoadCells2("");
             //Build the live grids: the run columns first, then the rows
             trackBar_numberRuns_Scroll(null, null);
-            trackBar3_Scroll(null, null);
-            comboBox2.SelectedIndex = 0;
-            comboBox1.SelectedIndex = 0;
-            comboBox8.SelectedIndex = 0;
+            trackBar_dataPoints_Scroll(null, null);
+            comboBox_captureMode.SelectedIndex = 0;
+            comboBox_captureMode2.SelectedIndex = 0;
+            comboBox_rangeType.SelectedIndex = 0;
             Set_ToolTips();
             //Meters are discovered automatically at start
             Get_COM_Ports();
@@ -291,7 +291,7 @@ namespace SolreFen
                 * We're going to use a switch to find what format this property is based upon... probably easiest that way.
             */
 
-            switch (comboBox8.SelectedIndex)//Sets up the specifier for our range option to be used, see the Switch/case below for more details
+            switch (comboBox_rangeType.SelectedIndex)//Sets up the specifier for our range option to be used, see the Switch/case below for more details
             {
                 case 0:
                     //Absolute, we'll use this one so we just set the reading, and the target reading as the reading + or - the test tolerance.
@@ -748,9 +748,9 @@ namespace SolreFen
                 textBox_meterReadingEngingeeringUnits2.Text = test + comboBox_forceUnits2.Text;
                 int tempmax;
                 
-                // The overload limit in textBox5 must be an integer. If it does not parse, the
+                // The overload limit in textBox_maxCapacity must be an integer. If it does not parse, the
                 // colours and the warning label are left as they were from the previous tick.
-                if (int.TryParse(textBox5.Text, out tempmax))
+                if (int.TryParse(textBox_maxCapacity.Text, out tempmax))
                 {
                     direc_serial = new char[1];
                     direc_serial[0] = ' ';
@@ -760,14 +760,14 @@ namespace SolreFen
                     if (Convert.ToDouble(textBox_meterReadingEngingeeringUnits2.Text.Split(direc_serial)[0]) > Convert.ToDouble(tempmax))
                     {
                         textBox_meterReadingEngingeeringUnits2.BackColor = Color.Red;
-                        label47.ForeColor = Color.Red;
-                        label47.Text = "Unit Under Test  -  OVERLOAD WARNING!!";
+                        label_unitUnderTest.ForeColor = Color.Red;
+                        label_unitUnderTest.Text = "Unit Under Test  -  OVERLOAD WARNING!!";
                     }
                     else
                     {
                         textBox_meterReadingEngingeeringUnits2.BackColor = Color.ForestGreen;
-                        label47.ForeColor = Color.ForestGreen;
-                        label47.Text = "Unit Under Test";
+                        label_unitUnderTest.ForeColor = Color.ForestGreen;
+                        label_unitUnderTest.Text = "Unit Under Test";
                     }
                 }
             }
@@ -780,21 +780,21 @@ namespace SolreFen
                 textBox_meterReadingEngingeeringUnits2.Text = test2 + comboBox_forceUnits2.Text;
                 int tempmax;
 
-                if (int.TryParse(textBox5.Text, out tempmax))
+                if (int.TryParse(textBox_maxCapacity.Text, out tempmax))
                 {
                     direc_serial = new char[1];
                     direc_serial[0] = ' ';
                     if (Convert.ToDouble(textBox_meterReadingEngingeeringUnits2.Text.Split(direc_serial)[0]) > Convert.ToDouble(tempmax))
                     {
                         textBox_meterReadingEngingeeringUnits2.BackColor = Color.Red;
-                        label47.ForeColor = Color.Red;
-                        label47.Text = "Unit Under Test  -  OVERLOAD WARNING!!";
+                        label_unitUnderTest.ForeColor = Color.Red;
+                        label_unitUnderTest.Text = "Unit Under Test  -  OVERLOAD WARNING!!";
                     }
                     else
                     {
                         textBox_meterReadingEngingeeringUnits2.BackColor = Color.ForestGreen;
-                        label47.ForeColor = Color.ForestGreen;
-                        label47.Text = "Unit Under Test";
+                        label_unitUnderTest.ForeColor = Color.ForestGreen;
+                        label_unitUnderTest.Text = "Unit Under Test";
                     }
                 }
                 }
@@ -1095,8 +1095,8 @@ namespace SolreFen
                 // The meter settings tab is disabled while reading, so port and baud settings
                 // cannot change under an open port.
                 tabPage_Meters.Enabled = false;
-                label2.Visible = true;
-                label3.Visible = true;
+                label_metersLocked.Visible = true;
+                label_holdToStop.Visible = true;
                 label_disableMeters.Visible = true;
                 label_disableMeters.Enabled = true;
                 pictureBox_mainLogo.Enabled = false;
@@ -1162,8 +1162,8 @@ namespace SolreFen
                 // own handler.
                 serialPort.Close();
                 tabPage_Meters.Enabled = true;
-                label2.Visible = false;
-                label3.Visible = false;
+                label_metersLocked.Visible = false;
+                label_holdToStop.Visible = false;
                 label_disableMeters.Visible = false;
                 label_disableMeters.Enabled = false;
                 pictureBox_mainLogo.Enabled = true;
@@ -1184,7 +1184,7 @@ namespace SolreFen
             }
         }
         
-        private void trackBar1_Scroll(Object sender, EventArgs e)
+        private void trackBar_refreshSpeed_Scroll(Object sender, EventArgs e)
         {
             int refreshRate;
             refreshRate = trackBar_refreshSpeed.Value;
@@ -1212,15 +1212,15 @@ namespace SolreFen
 
                     // The mode picks what is stored in the cell: force with a trailing space, the
                     // raw reading with a trailing space, or both as "force / raw".
-                    if (comboBox2.SelectedIndex == 0)
+                    if (comboBox_captureMode.SelectedIndex == 0)
                     {
                         this.dataGridView_liveReading.SelectedCells[0].Value = this.textBox_meterReadingEngingeeringUnits.Text+" ";
                     }
-                    if (comboBox2.SelectedIndex == 1)
+                    if (comboBox_captureMode.SelectedIndex == 1)
                     {
                         this.dataGridView_liveReading.SelectedCells[0].Value = this.textBox_direcMeterReading.Text + " ";
                     }
-                    if (comboBox2.SelectedIndex == 2)
+                    if (comboBox_captureMode.SelectedIndex == 2)
                     {
                         this.dataGridView_liveReading.SelectedCells[0].Value = this.textBox_meterReadingEngingeeringUnits.Text + " / " + this.textBox_direcMeterReading.Text;
                     }
@@ -1253,15 +1253,15 @@ namespace SolreFen
                 selected_column = this.dataGridView_liveReading2.SelectedCells[0].ColumnIndex;
                 selected_row = this.dataGridView_liveReading2.SelectedCells[0].RowIndex;
 
-                if (comboBox1.SelectedIndex == 0)
+                if (comboBox_captureMode2.SelectedIndex == 0)
                 {
                     this.dataGridView_liveReading2.SelectedCells[0].Value = this.textBox_meterReadingEngingeeringUnits2.Text + " ";
                 }
-                if (comboBox1.SelectedIndex == 1)
+                if (comboBox_captureMode2.SelectedIndex == 1)
                 {
                     this.dataGridView_liveReading2.SelectedCells[0].Value = this.textBox_direcMeterReading2.Text + " ";
                 }
-                if (comboBox1.SelectedIndex == 2)
+                if (comboBox_captureMode2.SelectedIndex == 2)
                 {
                     this.dataGridView_liveReading2.SelectedCells[0].Value = this.textBox_meterReadingEngingeeringUnits2.Text + " / " + this.textBox_direcMeterReading2.Text;
                 }
@@ -1285,7 +1285,7 @@ namespace SolreFen
         /// <summary>
         /// This function is used to change the previous text of the text boxes so when loading coefficients they are not initally empty.
         /// </summary>
-        private void timer2_Tick(Object sender, EventArgs e)
+        private void timer_systemTime_Tick(Object sender, EventArgs e)
         {
             // The current trackbar values are stored on every tick, so they are ready as the
             // previous values when coefficients are loaded.
@@ -1297,7 +1297,7 @@ namespace SolreFen
             label_resetMeter.Text += ".";
         }
 
-        private void button4_Click(Object sender, EventArgs e)
+        private void button_portFree_Click(Object sender, EventArgs e)
         {
             
             Exception port_exception = null;

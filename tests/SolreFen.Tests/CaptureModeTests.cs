@@ -9,8 +9,8 @@ namespace SolreFen.Tests
 {
     public class CaptureModeTests
     {
-        private static readonly string[] ModeControls = { "linkLabel1", "linkLabel2", "linkLabel3", "linkLabel8", "linkLabel9", "label29", "label34", "label37", "label48",
-                                                          "textBox1", "textBox2", "textBox3", "textBox4", "comboBox8", "button4", "button5", "pictureBox1" };
+        private static readonly string[] ModeControls = { "linkLabel_nextLoad", "linkLabel_loads", "linkLabel_captureConditions", "linkLabel_conditionsHelp", "linkLabel_captureModesPdf", "label_nextLoadValue", "label_loadsSource", "label_loadsHint", "label_loadTolerance",
+                                                          "textBox_initThreshold", "textBox_stabilityRange", "textBox_stabilityWindow", "textBox_loadTolerance", "comboBox_rangeType", "button_defineLoads", "button_clearLoads", "pictureBox_captureMode" };
 
         private static void Mode(Gui gui, string text)
         {
@@ -44,31 +44,31 @@ namespace SolreFen.Tests
                 DataGridView grid = gui.Get<DataGridView>("dataGridView_liveReading");
                 DataGridView grid2 = gui.Get<DataGridView>("dataGridView_liveReading2");
                 Mode(gui, "Semi-Automatic");
-                gui.Click("button4");
+                gui.Click("button_defineLoads");
                 Assert.Equal("There are no applicable loads in the grid.", gui.Boxes.Last());
 
-                gui.Get<TextBox>("textBox5").Text = "1000";
-                gui.Click("button6");
+                gui.Get<TextBox>("textBox_maxCapacity").Text = "1000";
+                gui.Click("button_fillLoads");
                 grid[1, 0].Value = "0 lbs ";
-                gui.Click("button4");
-                Assert.Equal("100", gui.Get<Label>("label29").Text);
+                gui.Click("button_defineLoads");
+                Assert.Equal("100", gui.Get<Label>("label_nextLoadValue").Text);
                 Assert.Equal(new[] { 100.0, 200, 300, 400, 500, 600, 700, 800, 900, 1000, 400 }, SolreFen.MainForm.loads);
                 Assert.Equal(grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value), grid2.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
                 Assert.Equal(grid[2, 0], grid.CurrentCell);
                 Assert.Equal(grid2[2, 0], grid2.CurrentCell);
 
-                gui.Click("button5");
-                Assert.Equal("No more loads.", gui.Get<Label>("label29").Text);
+                gui.Click("button_clearLoads");
+                Assert.Equal("No more loads.", gui.Get<Label>("label_nextLoadValue").Text);
                 Assert.Empty(SolreFen.MainForm.loads);
 
                 grid[2, 0].Value = "1";
                 grid[3, 0].Value = "1";
-                gui.Click("button4");
+                gui.Click("button_defineLoads");
                 Assert.Equal("Acquired data has exceeded amount of runs selected.", gui.Boxes.Last());
 
                 grid[3, 0].Value = null;
                 grid[0, 2].Value = "heavy";
-                gui.Click("button4");
+                gui.Click("button_defineLoads");
                 Assert.Equal("The load in row 3 is not a number.", gui.Boxes.Last());
             }
         }
@@ -79,18 +79,18 @@ namespace SolreFen.Tests
             using (Gui gui = new Gui(false))
             {
                 Mode(gui, "Semi-Automatic");
-                foreach (string box in new[] { "textBox1", "textBox2", "textBox3" })
+                foreach (string box in new[] { "textBox_initThreshold", "textBox_stabilityRange", "textBox_stabilityWindow" })
                 {
-                    gui.Get<TextBox>("textBox1").Text = "1";
-                    gui.Get<TextBox>("textBox2").Text = "0.5";
-                    gui.Get<TextBox>("textBox3").Text = "1";
+                    gui.Get<TextBox>("textBox_initThreshold").Text = "1";
+                    gui.Get<TextBox>("textBox_stabilityRange").Text = "0.5";
+                    gui.Get<TextBox>("textBox_stabilityWindow").Text = "1";
                     gui.Get<TextBox>(box).Text = "steady";
                     int before = gui.Boxes.Count;
                     Assert.False(gui.Form.ValidateChildren());
                     Assert.Equal("Input for Stability Window invalid. Enter a positive number.", gui.Boxes.Skip(before).Single());
                 }
-                gui.Get<TextBox>("textBox1").Text = "2.5";
-                gui.Get<TextBox>("textBox3").Text = "4";
+                gui.Get<TextBox>("textBox_initThreshold").Text = "2.5";
+                gui.Get<TextBox>("textBox_stabilityWindow").Text = "4";
                 Assert.True(gui.Form.ValidateChildren());
                 Assert.Equal(new[] { 2.5f, 0.5f, 4f }, new[] { "init_threshold", "stability_range", "stability_window" }.Select(f => (float)gui.Field(f)));
             }
@@ -107,16 +107,16 @@ namespace SolreFen.Tests
                 meters2.SelectedIndex = meters2.Items.IndexOf("DSC");
                 ComboBox meters = gui.Get<ComboBox>("comboBox_meterSelect");
                 meters.SelectedIndex = meters.Items.IndexOf("HADI");
-                gui.Get<TextBox>("textBox5").Text = "1000";
-                gui.Click("button6");
-                gui.Get<ComboBox>("comboBox2").SelectedIndex = 1;
-                gui.Get<ComboBox>("comboBox1").SelectedIndex = 1;
+                gui.Get<TextBox>("textBox_maxCapacity").Text = "1000";
+                gui.Click("button_fillLoads");
+                gui.Get<ComboBox>("comboBox_captureMode").SelectedIndex = 1;
+                gui.Get<ComboBox>("comboBox_captureMode2").SelectedIndex = 1;
                 Mode(gui, "Automatic");
-                gui.Click("button2");
+                gui.Click("button_autoCapture");
                 Gui.Pump(1500);
-                gui.Click("button2");
+                gui.Click("button_autoCapture");
 
-                Assert.Equal("100", gui.Get<Label>("label29").Text);
+                Assert.Equal("100", gui.Get<Label>("label_nextLoadValue").Text);
                 Assert.True(((System.Windows.Forms.Timer)gui.Field("timer_readSerial")).Enabled);
                 Assert.True(((System.Windows.Forms.Timer)gui.Field("timer_readSerial2")).Enabled);
                 DataGridView grid = gui.Get<DataGridView>("dataGridView_liveReading");
@@ -135,7 +135,7 @@ namespace SolreFen.Tests
             using (Gui gui = new Gui(false))
             {
                 Mode(gui, "Semi-Automatic");
-                Click(gui, "linkLabel8");
+                Click(gui, "linkLabel_conditionsHelp");
                 Form help = Application.OpenForms.OfType<Confused>().Single();
                 Assert.Contains("Stability window", help.Controls[0].Text);
                 help.Close();

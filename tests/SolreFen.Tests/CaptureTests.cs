@@ -19,13 +19,13 @@ namespace SolreFen.Tests
 
                 gui.Click("button_captureData");
                 Assert.Equal("50 lbs ", grid[1, 0].Value);
-                gui.Get<ComboBox>("comboBox2").SelectedIndex = 1;
+                gui.Get<ComboBox>("comboBox_captureMode").SelectedIndex = 1;
                 gui.Click("button_captureData");
                 Assert.Equal("0.50000 ", grid[1, 1].Value);
-                gui.Get<ComboBox>("comboBox2").SelectedIndex = 2;
+                gui.Get<ComboBox>("comboBox_captureMode").SelectedIndex = 2;
                 gui.Click("button_captureData");
                 Assert.Equal("50 lbs / 0.50000", grid[1, 2].Value);
-                gui.Get<ComboBox>("comboBox2").SelectedIndex = 0;
+                gui.Get<ComboBox>("comboBox_captureMode").SelectedIndex = 0;
                 gui.Click("button_captureData");
                 Assert.Equal(grid[2, 0], grid.CurrentCell);
 
@@ -59,12 +59,12 @@ namespace SolreFen.Tests
                 grid.CurrentCell = grid[1, 0];
                 grid2.CurrentCell = grid2[1, 0];
 
-                gui.Get<ComboBox>("comboBox1").SelectedIndex = 2;
+                gui.Get<ComboBox>("comboBox_captureMode2").SelectedIndex = 2;
                 gui.Click("button_captureData2");
                 Assert.Equal("49 lbs / 0.49000", grid2[1, 0].Value);
                 Assert.Null(grid[1, 0].Value);
 
-                gui.Click("button8");
+                gui.Click("button_captureBoth");
                 Assert.Equal("50 lbs ", grid[1, 0].Value);
                 Assert.Equal("49 lbs / 0.49000", grid2[1, 1].Value);
                 Assert.Equal(grid2[1, 2], grid2.CurrentCell);

@@ -77,11 +77,11 @@ namespace SolreFen.Tests
             using (Gui gui = new Gui(false))
             {
                 DataGridView grid = gui.Get<DataGridView>("dataGridView_liveReading");
-                gui.Get<TextBox>("textBox5").Text = "heavy";
-                gui.Click("button6");
+                gui.Get<TextBox>("textBox_maxCapacity").Text = "heavy";
+                gui.Click("button_fillLoads");
                 Assert.Equal("Please enter a valid integer for Max Capacity.", gui.Boxes.Last());
-                gui.Get<TextBox>("textBox5").Text = "1000";
-                gui.Click("button6");
+                gui.Get<TextBox>("textBox_maxCapacity").Text = "1000";
+                gui.Click("button_fillLoads");
                 Assert.Equal(new object[] { 0, 100.0, 200.0, 300.0, 400.0, 500.0, 600.0, 700.0, 800.0, 900.0, 1000.0, 400.0, 0 },
                     grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
 
@@ -112,8 +112,8 @@ namespace SolreFen.Tests
                 Assert.Equal("", grid[1, 0].Value);
                 Assert.Equal("60 lbs ", grid[1, 1].Value);
 
-                foreach (string[] menu in new[] { new[] { "dataGridView_CompressionReport", "toolStripMenuItem1", "toolStripMenuItem2" },
-                                                  new[] { "dataGridView_TensionReport", "selectAllToolStripMenuItem1", "copyToolStripMenuItem1" } })
+                foreach (string[] menu in new[] { new[] { "dataGridView_CompressionReport", "selectAllCompressionToolStripMenuItem", "copyCompressionToolStripMenuItem" },
+                                                  new[] { "dataGridView_TensionReport", "selectAllTensionToolStripMenuItem", "copyTensionToolStripMenuItem" } })
                 {
                     DataGridView report = gui.Get<DataGridView>(menu[0]);
                     report.Columns.Add("c", "c");
@@ -221,11 +221,11 @@ namespace SolreFen.Tests
             using (Gui gui = new Gui(false))
             {
                 FillRuns(gui);
-                Assert.StartsWith("Load\tRun 1\tRun 2\tRun 3\n\t100 lbs \t200 lbs \t300 lbs \n", gui.Save("grid1.xls", "button12"));
-                Assert.StartsWith("Load\tRun 1\tRun 2\tRun 3\n\t101 kg \t201 kg \t301 kg \n", gui.Save("grid2.xls", "button13"));
+                Assert.StartsWith("Load\tRun 1\tRun 2\tRun 3\n\t100 lbs \t200 lbs \t300 lbs \n", gui.Save("grid1.xls", "button_writeGrid"));
+                Assert.StartsWith("Load\tRun 1\tRun 2\tRun 3\n\t101 kg \t201 kg \t301 kg \n", gui.Save("grid2.xls", "button_writeGrid2"));
 
                 // A folder that takes no files: the error is shown and nothing escapes.
-                foreach (string button in new[] { "button12", "button13" })
+                foreach (string button in new[] { "button_writeGrid", "button_writeGrid2" })
                 {
                     int before = gui.Boxes.Count;
                     gui.SaveAs = "/proc/grid.xls";

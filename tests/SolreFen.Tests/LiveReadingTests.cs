@@ -82,15 +82,15 @@ namespace SolreFen.Tests
             {
                 Load(gui, "2");
                 gui.Get<ComboBox>("comboBox_forceUnits2").SelectedItem = "kg";
-                gui.Get<TextBox>("textBox5").Text = "50";
+                gui.Get<TextBox>("textBox_maxCapacity").Text = "50";
                 gui.Click("button_enableRead2");
                 Shows(gui, "textBox_direcMeterReading2", "+1.25000");
                 Shows(gui, "textBox_meterReadingEngingeeringUnits2", "56.699 kg");
-                Assert.Equal("Unit Under Test  -  OVERLOAD WARNING!!", gui.Get<Label>("label47").Text);
+                Assert.Equal("Unit Under Test  -  OVERLOAD WARNING!!", gui.Get<Label>("label_unitUnderTest").Text);
 
                 meter.Set(1.0);
                 Shows(gui, "textBox_meterReadingEngingeeringUnits2", "45.359 kg");
-                Assert.Equal("Unit Under Test", gui.Get<Label>("label47").Text);
+                Assert.Equal("Unit Under Test", gui.Get<Label>("label_unitUnderTest").Text);
 
                 gui.Click("button_Tare2");
                 Shows(gui, "textBox_direcMeterReading2", "+0.00000");
@@ -123,7 +123,7 @@ namespace SolreFen.Tests
                 Assert.Throws<System.TimeoutException>(() => gui.Get<Button>("button_Tare").PerformClick());
                 m4215.Signal("CONT");
                 Assert.False(((SerialPort)gui.Field("serialPort")).IsOpen);
-                gui.Click("button7");
+                gui.Click("button_tareBoth");
                 gui.Click("button_enableRead");
                 Shows(gui, "textBox_direcMeterReading", "+0.000000");
                 gui.Click("button_holdRead");

@@ -115,17 +115,17 @@ namespace SolreFen.Tests
             using (new Meter("HADI", 20, "104857", 0.5))
             using (Gui gui = new Gui())
             {
-                gui.Click("button1");
+                gui.Click("button_portOpen");
                 Assert.Equal("False", gui.Boxes.Last());
 
-                gui.Click("button9");
+                gui.Click("button_portFree");
                 Assert.Equal("Port /dev/ttyUSB20 is available for communication.", gui.Boxes.Last());
                 gui.Get<ComboBox>("comboBox_comPort").Text = "/dev/ttyUSB39";
-                gui.Click("button9");
+                gui.Click("button_portFree");
                 Assert.DoesNotContain("available", gui.Boxes.Last());
                 gui.Get<ComboBox>("comboBox_comPort").Text = "/dev/ttyUSB20";
                 gui.Get<ComboBox>("comboBox_baudRate").Text = "fast";
-                gui.Click("button9");
+                gui.Click("button_portFree");
                 Assert.Contains("format", gui.Boxes.Last());
             }
         }
