@@ -318,7 +318,7 @@ namespace SolreFen
 								// the file has already been saved.
 								Process.Start(saveFileDialog.FileName);
 							}
-							catch (Exception excc)
+							catch (Exception)
 							{
 								MessageBox.Show("Could not open file.");
 							}
@@ -351,8 +351,6 @@ namespace SolreFen
 		// releases object for Excel spreadsheets so that an instance of the Excel process doesn't remain in memory
 		private void releaseObject(object obj)
 		{
-			Exception objEx = null;
-
 			try 
 			{
 				// Setting obj to null afterwards clears only this method's parameter copy, not the
@@ -362,9 +360,8 @@ namespace SolreFen
 			} 
 			catch (Exception ex) 
 			{
-				objEx = ex;
 				obj = null;
-				MessageBox.Show ("Exception Occured while releasing object " + objEx.ToString());
+				MessageBox.Show ("Exception Occured while releasing object " + ex.ToString());
 			} 
 			finally 
 			{
@@ -414,7 +411,7 @@ namespace SolreFen
 			}
 
 			// run this when reaching the end of the row and columns 
-			catch (Exception excc) 
+			catch (Exception) 
 			{
 				MessageBox.Show("No more points to be captured.", "Runs Complete", MessageBoxButtons.OK, MessageBoxIcon.Information);
 			}
@@ -562,8 +559,7 @@ namespace SolreFen
 
 		private void trackBar_refreshSpeed_ValueChanged(object sender, System.EventArgs e)
 		{
-			int val1 = trackBar_refreshSpeed.Value;
-			toolTips.SetToolTip(trackBar_refreshSpeed, val1.ToString());
+			toolTips.SetToolTip(trackBar_refreshSpeed, trackBar_refreshSpeed.Value.ToString());
 			// change the value of the timer
 			timer_readSerial.Interval = trackBar_refreshSpeed.Value;
 			timer_readSerial2.Interval = trackBar_refreshSpeed.Value;
@@ -608,7 +604,7 @@ namespace SolreFen
 			} 
 
 			// fails when iterator goes onto the col.# + 1 position in the grid, cannot call the .Value though 
-			catch (Exception excc)
+			catch (Exception)
 			{
 				MessageBox.Show("Acquired data has exceeded amount of runs selected.");
 				return;
@@ -649,11 +645,8 @@ namespace SolreFen
 				// defines loads to be an initialized value here
 				loads_defined = true;
 
-				// save the load in this variable
-				double load_value = loads[0];
-
-				// set the alert text to this value on the screen
-				label_nextLoadValue.Text = load_value.ToString();
+				// set the alert text to the first load on the screen
+				label_nextLoadValue.Text = loads[0].ToString();
 			}
 			else // alert for no loads defined
 			{
@@ -941,9 +934,9 @@ namespace SolreFen
 					enable_Tare_click(null, null);
 					timer_readSerial.Enabled = true;
 				}
-				catch (Exception excc) 
+				catch (Exception ex) 
 				{
-					MessageBox.Show(excc.Message, "Port Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					MessageBox.Show(ex.Message, "Port Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					trackBar_refreshSpeed.Value = speed;
 					return;
 				}
@@ -964,9 +957,9 @@ namespace SolreFen
 					enable_Tare_click2(null, null);
 					timer_readSerial2.Enabled = true;
 				}
-				catch (Exception excc) 
+				catch (Exception ex) 
 				{
-					MessageBox.Show(excc.Message, "Port Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+					MessageBox.Show(ex.Message, "Port Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 					trackBar_refreshSpeed.Value = speed;
 					return;
 				}

@@ -108,7 +108,7 @@ namespace SolreFen
                     comboBox_baudRate2.SelectedIndex = 0;
                     comboBox_meterSerial2.SelectedIndex = 0;
                 }
-                catch (Exception e1)
+                catch (Exception)
                 {
                             // Any exception in the parsing or filling above ends up here, not just
                             // an empty result.
@@ -698,7 +698,7 @@ namespace SolreFen
         [return: MarshalAs(UnmanagedType.U1)]
         private bool IsSensorBActive(string hello, string comPort, int baudrate)
         {
-            string respone;
+            string response;
             string subString = null;
 
             serialPort.PortName = comPort;
@@ -713,11 +713,11 @@ namespace SolreFen
                 // Write a string 
                 serialPort.Write(hello);
 
-                respone = serialPort.ReadLine();
+                response = serialPort.ReadLine();
 
                 // This takes six characters starting at index 6 and compares them to "Load B". A reply
                 // shorter than 12 characters throws ArgumentOutOfRangeException.
-                subString = respone.Substring(6, 6); // skip the 001B>  text
+                subString = response.Substring(6, 6); // skip the 001B>  text
 
                 if (subString == "Load B")
                 {
@@ -746,8 +746,7 @@ namespace SolreFen
         /// <returns></returns>
         private string Try_Hello_M4215(string hello, string comPort, int baudrate)
         {
-            string respone = null;
-            string sliced;
+            string response = null;
             int firstIndex;
             string serial_number = null;
 
@@ -761,24 +760,22 @@ namespace SolreFen
                 // Write a string 
                 serialPort.Write(hello);
 
-                respone = serialPort.ReadLine();
+                response = serialPort.ReadLine();
                 // The +1 makes firstIndex point just past the first '#'. If there is no '#',
                 // IndexOf returns -1, so firstIndex becomes 0.
-                firstIndex = respone.IndexOf('#') + 1; // start after the '#'
-                int lastIndex = respone.LastIndexOf('#');
+                firstIndex = response.IndexOf('#') + 1; // start after the '#'
+                int lastIndex = response.LastIndexOf('#');
 
                 // The slice starts one character past firstIndex and drops 8 characters before the
                 // last '#'. For example, with '#' at index 2 and the last '#' at index 20,
                 // firstIndex is 3 and the slice is 9 characters from index 4. A negative length
                 // throws, and the probe then returns null.
-                sliced = respone.Substring(firstIndex + 1, (lastIndex - firstIndex) - 8);
-
-                serial_number = sliced;
+                serial_number = response.Substring(firstIndex + 1, (lastIndex - firstIndex) - 8);
 
                 serialPort.Close();
                 return (serial_number); // return the serial number of the LDU that this com port is listening to
             }
-            catch (Exception e1)
+            catch (Exception)
             {
                 // Any failure, including a ReadLine timeout after 300 ms or a reply that does not
                 // match the layout, returns null, which Discover_Devices treats as "no M4215
@@ -800,9 +797,9 @@ namespace SolreFen
         /// <returns></returns>
         private string Try_Hello_DSC(string serialHigh, string serialLow, string comPort, int baudrate)
         {
-            char[] respone = null;
-            string respone_string;
-            string respone_string1;
+            char[] response = null;
+            string response_string;
+            string response_string1;
             string converted_value;
             string serial_number = null;
             
@@ -811,7 +808,7 @@ namespace SolreFen
             serialPort.ReadTimeout = 300; // 300ms on the read timeout
             // The buffer is sized to exactly 12 chars because each Read below asks for up to 12.
             // Read may return fewer characters, and the rest of the buffer stays '\0'.
-            Array.Resize<char>(ref respone, 12); // ensures buffer is >= 12 
+            Array.Resize<char>(ref response, 12); // ensures buffer is >= 12 
 
             try
             {
@@ -820,22 +817,22 @@ namespace SolreFen
                 serialPort.Write(serialHigh);
                 // Let's wait a little while so the meter has time to catch up on the request. otherwise it doesnt have time to respond
                 Thread.Sleep(40);
-                int ff = serialPort.Read(respone, 0, 12);
+                serialPort.Read(response, 0, 12);
 
-                respone_string = new string(respone);
+                response_string = new string(response);
                 // The whole 12-char buffer, including any unfilled '\0' characters, must parse as
                 // an integer. If it does not, a FormatException goes to the catch block and the
                 // probe returns null.
-                int a = System.Convert.ToInt32(respone_string);
+                int a = System.Convert.ToInt32(response_string);
                 // Cleared so that a shorter second reply leaves none of the first one behind.
-                Array.Clear(respone, 0, 12);
+                Array.Clear(response, 0, 12);
 
                 serialPort.Write(serialLow);
                 Thread.Sleep(40);
-                int qq = serialPort.Read(respone, 0, 12);
+                serialPort.Read(response, 0, 12);
 
-                respone_string1 = new string(respone);
-                int b = System.Convert.ToInt32(respone_string1);
+                response_string1 = new string(response);
+                int b = System.Convert.ToInt32(response_string1);
 
                 serialPort.Close();
 
@@ -845,7 +842,7 @@ namespace SolreFen
 
                 return (converted_value); // return the serial number of the LDU
             }
-            catch (Exception e1)
+            catch (Exception)
             {
                 // Any failure returns null, and Discover_Devices moves on to the next baud rate or
                 // protocol.
@@ -855,11 +852,11 @@ namespace SolreFen
 
         }
 
-        private string Try_Hello_LDU(string serial, string comPort, int baudrate)
+        private string Try_Hello_LDU(string hello, string comPort, int baudrate)
         {
             // this handles the DM sensor commuincation
 
-            string respone = null;
+            string response = null;
             
 
             serialPort.PortName = comPort;
@@ -870,22 +867,22 @@ namespace SolreFen
             {
                 serialPort.Open();
                 // Write a string 
-                serialPort.Write(serial);
+                serialPort.Write(hello);
 
                 // Let's wait a little while so the meter has time to catch up on the request. otherwise it doesnt have time to respond
                 Thread.Sleep(50);
                 // ReadTo waits for a carriage return for up to the 300 ms ReadTimeout and then
                 // throws TimeoutException. That timeout is how a silent port is rejected.
-                respone = serialPort.ReadTo("\r");
+                response = serialPort.ReadTo("\r");
                 // The first two characters of the reply are dropped and the rest is returned as
                 // the serial. A reply of fewer than two characters throws, and the probe returns
                 // null.
-                respone = respone.Substring(2, respone.Length - 2); // skip the A> 
+                response = response.Substring(2, response.Length - 2); // skip the A> 
 
                 serialPort.Close();
-                return (respone); // return the serial number of the LDU
+                return (response); // return the serial number of the LDU
             }
-            catch (Exception e1)
+            catch (Exception)
             {
                 // The buffers are discarded only while the port is open, because calling these on
                 // a closed SerialPort throws InvalidOperationException.

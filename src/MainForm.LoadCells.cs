@@ -146,15 +146,14 @@ namespace SolreFen
         // Scroll event handler for the trackbar that sets the desired number of data points per test
         private void trackBar_dataPoints_Scroll(object sender, System.EventArgs e)
         {
-            int i, k, j, temp;
+            int i, k, j, data_loss_accepted;
             DialogResult r;
 
             //Display the tooltip
-            int number = trackBar_dataPoints.Value;
             // The tooltip shows the new count before any rows are checked or changed.
-            toolTips.SetToolTip(trackBar_dataPoints, number.ToString());
+            toolTips.SetToolTip(trackBar_dataPoints, trackBar_dataPoints.Value.ToString());
 
-            temp = 0;
+            data_loss_accepted = 0;
             int prev = previousDataPoints;
 
             for (i = 0; i < Math.Max(dataGridView_liveReading.ColumnCount, dataGridView_TensionReport.ColumnCount); i++)
@@ -167,7 +166,7 @@ namespace SolreFen
                     if ((i < dataGridView_liveReading.ColumnCount && (dataGridView_liveReading.Rows[k].Cells[i].Value != null || dataGridView_liveReading2.Rows[k].Cells[i].Value != null))
                         || (i < dataGridView_TensionReport.ColumnCount && dataGridView_TensionReport.Rows[k].Cells[i].Value != null))
                     {
-                        // The warning is shown at most once per scroll, because temp breaks both
+                        // The warning is shown at most once per scroll, because data_loss_accepted breaks both
                         // loops after the first non-empty cell is found.
                         r = MessageBox.Show("Changing the number of desired points per run will cause loss of data. Continue?", "Possible Data Loss", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning);
                         if (r == DialogResult.Cancel)
@@ -178,15 +177,15 @@ namespace SolreFen
                             trackBar_dataPoints.Value = prev;
                             return;
                         }
-                        //Setting temp to 1 will exit the for loop
-                        temp = 1;
+                        //Setting data_loss_accepted to 1 will exit the for loop
+                        data_loss_accepted = 1;
                         break;
                     }
                 }
 
                 // This second break leaves the column loop once the user has accepted the data
                 // loss.
-                if (temp == 1)
+                if (data_loss_accepted == 1)
                 {
                     break;
                 }
@@ -266,7 +265,6 @@ namespace SolreFen
         private void tabControl_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             int i, j, k, l;
-            Exception myExp = null;
 
             //Enter the LiveReading Data Screen
             if (tabControl.SelectedIndex != 1)
@@ -335,8 +333,7 @@ namespace SolreFen
             {
                 // Any failure while reading the coefficients stops here with a message, and the
                 // arrays may be left partly set.
-                myExp = exp;
-                MessageBox.Show(myExp.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(exp.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
         }
@@ -383,8 +380,7 @@ namespace SolreFen
         private void button_portOpen_Click(object sender, EventArgs e)
         {
             // This reports only the first serial port's open state.
-            bool temp = serialPort.IsOpen;
-            MessageBox.Show(temp.ToString());
+            MessageBox.Show(serialPort.IsOpen.ToString());
         }
         #endregion
 
@@ -1046,11 +1042,10 @@ namespace SolreFen
 
         private void backgroundWorker_discovery_DoWork(object sender, DoWorkEventArgs e)
         {
-            BackgroundWorker backgroundWorker_discovery = null;
-            backgroundWorker_discovery = sender as BackgroundWorker;
+            BackgroundWorker worker = sender as BackgroundWorker;
             // This runs on the worker thread, so Discover_Devices must not touch controls
             // directly. Its return value reaches the completion handler through e.Result.
-            e.Result = Discover_Devices((string[])e.Argument, backgroundWorker_discovery, e);
+            e.Result = Discover_Devices((string[])e.Argument, worker, e);
         }
         #endregion
     }//End of main form class    

@@ -322,7 +322,7 @@ namespace SolreFen
             // Runs on a worker thread: it must not touch form controls. Progress reaches the UI
             // only through ReportProgress, and any exception shows up as e.Error in
             // RunWorkerCompleted.
-            e.Result = (int)Reset_Sequence((System.IO.Ports.SerialPort)e.Argument, worker, e);
+            e.Result = Reset_Sequence((System.IO.Ports.SerialPort)e.Argument, worker, e);
 
         }//backgroundWorker_resetMeter_DoWork  
 
@@ -373,9 +373,7 @@ namespace SolreFen
             worker.ReportProgress(100);
             port.Close();
 
-            int result = 1;
-
-            return result;
+            return 1;
 
         }//Reset_Sequence()             
 
@@ -385,10 +383,6 @@ namespace SolreFen
             char[] data = null;
             System.IO.Ports.SerialPort port = null;
             String data_string = null;
-
-            object dummy = null;
-            System.EventArgs ee = null;
-
 
             // The Cancelled branch is empty, so a cancelled run leaves the reset panel on screen;
             // only success or failure of the read-back hides it.
@@ -505,7 +499,7 @@ namespace SolreFen
 
                     // Re-runs the port refresh handler with null arguments once the panel is
                     // hidden, so the port list reflects the reset meter.
-                    button_refreshPorts_Click(dummy, ee);
+                    button_refreshPorts_Click(null, null);
 
                 }
                 catch (Exception ex)
@@ -525,37 +519,14 @@ namespace SolreFen
         private void backgroundWorker_resetMeter_ProgressChanged(object sender,
                     System.ComponentModel.ProgressChangedEventArgs e)
         {
-            Exception err = null;
-
             try
             {
-                // Only multiples of 20 add text; the empty cases only make it explicit that other
-                // percentages do nothing, and leaving them out of the switch would act the same.
+                // Only multiples of 20 add text; other percentages do nothing.
                 switch (e.ProgressPercentage)
                 {
                     case 0:
                         textBox_resetMeter.Text = textBox_resetMeter.Text + "\nDiscovering connected meter...   ";                        
                         break;
-
-                    case 1: break;
-                    case 2: break;
-                    case 3: break;
-                    case 4: break;
-                    case 5: break;
-                    case 6: break;
-                    case 7: break;
-                    case 8: break;
-                    case 9: break;
-                    case 10: break;
-                    case 11: break;
-                    case 12: break;
-                    case 13: break;
-                    case 14: break;
-                    case 15: break;
-                    case 16: break;
-                    case 17: break;
-                    case 18: break;
-                    case 19: break;
 
                     // Reads the combo boxes here rather than in the worker, because this handler
                     // runs on the UI thread.
@@ -566,97 +537,17 @@ namespace SolreFen
                                     + "\nAttempting to connect to meter...   ";                        
                         break;
 
-                    case 21: break;
-                    case 22: break;
-                    case 23: break;
-                    case 24: break;
-                    case 25: break;
-                    case 26: break;
-                    case 27: break;
-                    case 28: break;
-                    case 29: break;
-                    case 30: break;
-                    case 31: break;
-                    case 32: break;
-                    case 33: break;
-                    case 34: break;
-                    case 35: break;
-                    case 36: break;
-                    case 37: break;
-                    case 38: break;
-                    case 39: break;
-
                     case 40:
                         textBox_resetMeter.Text = textBox_resetMeter.Text + "OK" + "\nResetting Meter... ";
                         break;
-
-                    case 41: break;
-                    case 42: break;
-                    case 43: break;
-                    case 44: break;
-                    case 45: break;
-                    case 46: break;
-                    case 47: break;
-                    case 48: break;
-                    case 49: break;
-                    case 50: break;
-                    case 51: break;
-                    case 52: break;
-                    case 53: break;
-                    case 54: break;
-                    case 55: break;
-                    case 56: break;
-                    case 57: break;
-                    case 58: break;
-                    case 59: break;
 
                     case 60:
                         textBox_resetMeter.Text = textBox_resetMeter.Text + "OK " + "\nZeroing Meter...";
                         break;
 
-                    case 61: break;
-                    case 62: break;
-                    case 63: break;
-                    case 64: break;
-                    case 65: break;
-                    case 66: break;
-                    case 67: break;
-                    case 68: break;
-                    case 69: break;
-                    case 70: break;
-                    case 71: break;
-                    case 72: break;
-                    case 73: break;
-                    case 74: break;
-                    case 75: break;
-                    case 76: break;
-                    case 77: break;
-                    case 78: break;
-                    case 79: break;
-
                     case 80:
                         textBox_resetMeter.Text = textBox_resetMeter.Text + "OK" + "\nChecking Status...";
                         break;
-
-                    case 81: break;
-                    case 82: break;
-                    case 83: break;
-                    case 84: break;
-                    case 85: break;
-                    case 86: break;
-                    case 87: break;
-                    case 88: break;
-                    case 89: break;
-                    case 90: break;
-                    case 91: break;
-                    case 92: break;
-                    case 93: break;
-                    case 94: break;
-                    case 95: break;
-                    case 96: break;
-                    case 97: break;
-                    case 98: break;
-                    case 99: break;
 
                     case 100:
                         textBox_resetMeter.Text = textBox_resetMeter.Text + "OK" + "\nDone.";
@@ -665,9 +556,8 @@ namespace SolreFen
             }//try
             catch (Exception ex)
             {
-                err = ex;
                 System.Windows.Forms.MessageBox.Show("Unable to resolve meter problem. Error: "
-                                + err.Message, "Error", System.Windows.Forms.MessageBoxButtons.OK
+                                + ex.Message, "Error", System.Windows.Forms.MessageBoxButtons.OK
                                 , System.Windows.Forms.MessageBoxIcon.Hand);
                 panel_resetMeter.Visible = false;
                 panel_resetMeter.Hide();
@@ -678,18 +568,14 @@ namespace SolreFen
 
         private void recaptureSelectedPointToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
-            object dummy = null;
-            System.EventArgs es = null;
-
             splitContainer_liveReadings.Panel2.Focus();
-            button_captureData_Click(dummy, es);
+            button_captureData_Click(null, null);
         }
 
         
         private void trackBar_numberRuns_Scroll(object sender, System.EventArgs e)
         {
             DataGridViewTextBoxColumn tableColumn = null;
-            DataGridViewTextBoxColumn tableColumn3 = null;
 
 
             // The tooltip shows the new run count as the slider moves.
@@ -700,10 +586,10 @@ namespace SolreFen
              * If so, give the user a warning and query to decide if he want to remove
              * this data. 
              */
-            int test = 0;
+            int data_loss_accepted = 0;
             // Holds the count to restore if the user cancels. It comes from previousRuns, which is
             // not updated in this method.
-            int temp = previousRuns;
+            int prev = previousRuns;
 
             // Column j on this grid maps to run j, with column 0 assumed to be a non-run column,
             // so checking from the new Value + 1 upward covers exactly the runs that would be
@@ -728,17 +614,17 @@ namespace SolreFen
                                     System.Windows.Forms.MessageBoxIcon.Warning);
                         if (dr == System.Windows.Forms.DialogResult.Cancel)
                         {
-                            trackBar_numberRuns.Value = temp;
+                            trackBar_numberRuns.Value = prev;
                             return;
                         }
                         else
                         {
-                            test = 1;
+                            data_loss_accepted = 1;
                             break;
                         }
                     }
                 }
-                if(test == 1)
+                if(data_loss_accepted == 1)
                 {
                     break;
                 }
@@ -771,12 +657,6 @@ namespace SolreFen
                     tableColumn.HeaderText = "Run " +  Convert.ToString(dataGridView_liveReading.ColumnCount);
                     tableColumn.Name = "Run" + Convert.ToString(dataGridView_liveReading.ColumnCount);
 
-                    // tableColumn3 is built on every pass but never added to either grid.
-                    tableColumn3 = new DataGridViewTextBoxColumn();
-                    tableColumn3.SortMode = DataGridViewColumnSortMode.NotSortable;
-                    tableColumn3.HeaderText = "% Error";
-                    tableColumn3.Name = "EP" + Convert.ToString(dataGridView_liveReading.ColumnCount);                    
-                    
                     // Each grid gets its own Clone, because one DataGridViewColumn instance cannot
                     // belong to two grids.
                     dataGridView_liveReading.Columns.Add((DataGridViewTextBoxColumn)tableColumn.Clone());

@@ -330,16 +330,13 @@ namespace SolreFen
         private void serial_readline_Tick(Object sender, EventArgs e)
         {
             double real = 0;
-            bool tempbool = true;
-            string path;
-            string port;
+            string precision_step;
+            string reply;
             char[] direc_serial = null;
-            char[] direc_serialHADI = null;
+            char[] separator = null;
             string Dataread = null;
-            port = null;
-            Dataread = null;
 
-            if (label_disableMeters.Visible == tempbool)
+            if (label_disableMeters.Visible)
             {
                 label_disableMeters.Visible = false;
 
@@ -354,37 +351,37 @@ namespace SolreFen
             switch (trackBar_decimalPrecision.Value)
             {
                 case 0:
-                    path = "10000.0";
+                    precision_step = "10000.0";
                     break;
                 case 1:
-                    path = "1000.0";
+                    precision_step = "1000.0";
                     break;
                 case 2:
-                    path = "100.0";
+                    precision_step = "100.0";
                     break;
                 case 3:
-                    path = "10.0";
+                    precision_step = "10.0";
                     break;
                 case 4:
-                    path = "1.0";
+                    precision_step = "1.0";
                     break;
                 case 5:
-                    path = ".1";
+                    precision_step = ".1";
                     break;
                 case 6:
-                    path = ".01";
+                    precision_step = ".01";
                     break;
                 case 7:
-                    path = ".001";
+                    precision_step = ".001";
                     break;
                 case 8:
-                    path = ".0001";
+                    precision_step = ".0001";
                     break;
                 case 9:
-                    path = ".00001";
+                    precision_step = ".00001";
                     break;
                 default:
-                    path = "1.0";
+                    precision_step = "1.0";
                     break;
             }
 
@@ -430,11 +427,11 @@ namespace SolreFen
             if (comboBox_meterSelect.Text == "M4215")
             {
                 //We can just read a line because \r is the delimiter on this output, right?
-                direc_serialHADI = new char[1];
-                direc_serialHADI[0] = ' ';//Hopefully our option is a space.
+                separator = new char[1];
+                separator[0] = ' ';//Hopefully our option is a space.
                 try
                 {
-                    if (comboBox_meterSerial.Text.Split(direc_serialHADI)[2] == "B")//On the off chance we're measuring cylinders and not loadcells, it throws an off set since the meter isnt tared.
+                    if (comboBox_meterSerial.Text.Split(separator)[2] == "B")//On the off chance we're measuring cylinders and not loadcells, it throws an off set since the meter isnt tared.
                     {
                         serialPort.Write("@001V03081\r");
                     }
@@ -493,9 +490,9 @@ namespace SolreFen
                     return;
                 }
 
-                port = new string(direc_serial);
+                reply = new string(direc_serial);
 
-                Dataread = port.Substring(0, 8);
+                Dataread = reply.Substring(0, 8);
 
                 textBox_direcMeterReading.Text = Dataread;
                 if (mvvOutput == true)
@@ -507,7 +504,7 @@ namespace SolreFen
                 {
                     try
                     {
-                        real = Convert.ToDouble(port);
+                        real = Convert.ToDouble(reply);
                     }
                     catch (Exception)
                     {
@@ -518,15 +515,15 @@ namespace SolreFen
 
                 if (comboBox_forceMode.SelectedIndex == 0)
                 {
-                string test;
-                test = Convert.ToString(Convert.ToDouble(convert_culture_string(path)) * (long)Math.Round(conversion * (Convert.ToDouble(convert_culture_string(compression_Coeffs[0])) + Convert.ToDouble(convert_culture_string(compression_Coeffs[1])) * real + Convert.ToDouble(convert_culture_string(compression_Coeffs[2])) * Math.Pow(real, 2) + Convert.ToDouble(convert_culture_string(compression_Coeffs[3])) * Math.Pow(real, 3) + Convert.ToDouble(convert_culture_string(compression_Coeffs[4])) * Math.Pow(real, 4) + Convert.ToDouble(convert_culture_string(compression_Coeffs[5])) * Math.Pow(real, 5)) / Convert.ToDouble(convert_culture_string(path)), MidpointRounding.AwayFromZero))+" ";
-                textBox_meterReadingEngingeeringUnits.Text = test + comboBox_forceUnits.Text;
+                string force;
+                force = Convert.ToString(Convert.ToDouble(convert_culture_string(precision_step)) * (long)Math.Round(conversion * (Convert.ToDouble(convert_culture_string(compression_Coeffs[0])) + Convert.ToDouble(convert_culture_string(compression_Coeffs[1])) * real + Convert.ToDouble(convert_culture_string(compression_Coeffs[2])) * Math.Pow(real, 2) + Convert.ToDouble(convert_culture_string(compression_Coeffs[3])) * Math.Pow(real, 3) + Convert.ToDouble(convert_culture_string(compression_Coeffs[4])) * Math.Pow(real, 4) + Convert.ToDouble(convert_culture_string(compression_Coeffs[5])) * Math.Pow(real, 5)) / Convert.ToDouble(convert_culture_string(precision_step)), MidpointRounding.AwayFromZero))+" ";
+                textBox_meterReadingEngingeeringUnits.Text = force + comboBox_forceUnits.Text;
             }
                 else 
                 {
-                string test2;
-                test2 = Convert.ToString(Convert.ToDouble(convert_culture_string(path)) * (long)Math.Round(conversion * (Convert.ToDouble(convert_culture_string(tension_Coeffs[0])) + Convert.ToDouble(convert_culture_string(tension_Coeffs[1])) * real + Convert.ToDouble(convert_culture_string(tension_Coeffs[2])) * Math.Pow(real, 2) + Convert.ToDouble(convert_culture_string(tension_Coeffs[3])) * Math.Pow(real, 3) + Convert.ToDouble(convert_culture_string(tension_Coeffs[4])) * Math.Pow(real, 4) + Convert.ToDouble(convert_culture_string(tension_Coeffs[5])) * Math.Pow(real, 5)) / Convert.ToDouble(convert_culture_string(path)), MidpointRounding.AwayFromZero))+" ";
-                textBox_meterReadingEngingeeringUnits.Text = test2 + comboBox_forceUnits.Text;
+                string force;
+                force = Convert.ToString(Convert.ToDouble(convert_culture_string(precision_step)) * (long)Math.Round(conversion * (Convert.ToDouble(convert_culture_string(tension_Coeffs[0])) + Convert.ToDouble(convert_culture_string(tension_Coeffs[1])) * real + Convert.ToDouble(convert_culture_string(tension_Coeffs[2])) * Math.Pow(real, 2) + Convert.ToDouble(convert_culture_string(tension_Coeffs[3])) * Math.Pow(real, 3) + Convert.ToDouble(convert_culture_string(tension_Coeffs[4])) * Math.Pow(real, 4) + Convert.ToDouble(convert_culture_string(tension_Coeffs[5])) * Math.Pow(real, 5)) / Convert.ToDouble(convert_culture_string(precision_step)), MidpointRounding.AwayFromZero))+" ";
+                textBox_meterReadingEngingeeringUnits.Text = force + comboBox_forceUnits.Text;
                 }
         
     }
@@ -534,17 +531,14 @@ namespace SolreFen
         private void serial_readline_Tick2(Object sender, EventArgs e)
         {
             double real = 0;
-            bool tempbool = true;
-            string path;
-            string port;
+            string precision_step;
+            string reply;
             char[] direc_serial = null;
-            char[] direc_serialHADI = null;
+            char[] separator = null;
             string Dataread = null;
-            port = null;
-            Dataread = null;
 
             // The label's visibility is flipped on every tick, so it blinks at the timer's rate.
-            if (label_disableMeters.Visible == tempbool)
+            if (label_disableMeters.Visible)
             {
                 label_disableMeters.Visible = false;
 
@@ -559,37 +553,37 @@ namespace SolreFen
             switch (trackBar_decimalPrecision.Value)
             {
                 case 0:
-                    path = "10000.0";
+                    precision_step = "10000.0";
                     break;
                 case 1:
-                    path = "1000.0";
+                    precision_step = "1000.0";
                     break;
                 case 2:
-                    path = "100.0";
+                    precision_step = "100.0";
                     break;
                 case 3:
-                    path = "10.0";
+                    precision_step = "10.0";
                     break;
                 case 4:
-                    path = "1.0";
+                    precision_step = "1.0";
                     break;
                 case 5:
-                    path = ".1";
+                    precision_step = ".1";
                     break;
                 case 6:
-                    path = ".01";
+                    precision_step = ".01";
                     break;
                 case 7:
-                    path = ".001";
+                    precision_step = ".001";
                     break;
                 case 8:
-                    path = ".0001";
+                    precision_step = ".0001";
                     break;
                 case 9:
-                    path = ".00001";
+                    precision_step = ".00001";
                     break;
                 default:
-                    path = "1.0";
+                    precision_step = "1.0";
                     break;
             }
 
@@ -639,14 +633,14 @@ namespace SolreFen
             if (comboBox_meterSelect2.Text == "M4215")
             {
                 //We can just read a line because \r is the delimiter on this output, right?
-                direc_serialHADI = new char[1];
-                direc_serialHADI[0] = ' ';//Hopefully our option is a space.
+                separator = new char[1];
+                separator[0] = ' ';//Hopefully our option is a space.
                 try
                 {
                     // Token 2 of the space-separated meter serial text chooses the read command. "B"
                     // selects a different command from the other values. If the text has fewer than
                     // three tokens, this index throws and the reading stops as below.
-                    if (comboBox_meterSerial2.Text.Split(direc_serialHADI)[2] == "B")//On the off chance we're measuring cylinders and not loadcells, it throws an off set since the meter isnt tared.
+                    if (comboBox_meterSerial2.Text.Split(separator)[2] == "B")//On the off chance we're measuring cylinders and not loadcells, it throws an off set since the meter isnt tared.
                     {
                         serialPort2.Write("@001V03081\r");
                     }
@@ -708,9 +702,9 @@ namespace SolreFen
                     return;
                 }
 
-                port = new string(direc_serial);
+                reply = new string(direc_serial);
 
-                Dataread = port.Substring(0, 8);
+                Dataread = reply.Substring(0, 8);
 
                 textBox_direcMeterReading2.Text = Dataread;
                 if (mvvOutput2 == true)
@@ -724,7 +718,7 @@ namespace SolreFen
                     {
                         // This parses the full buffer string, not the 8-character substring shown
                         // above. A parse failure falls back to a reading of 0.
-                        real = Convert.ToDouble(port);
+                        real = Convert.ToDouble(reply);
                     }
                     catch (Exception)
                     {
@@ -735,29 +729,29 @@ namespace SolreFen
 
                 if (comboBox_forceMode2.SelectedIndex == 0)
                 {
-                string test;
+                string force;
                 // Converts the raw reading to force with a fifth-order polynomial, c0 + c1*r + ...
                 // + c5*r^5. The result is multiplied by conversion and then snapped to the
-                // precision step held in path. For example, a result of 123.456 with a step of
+                // precision_step. For example, a result of 123.456 with a step of
                 // ".01" gives 12345.6, which rounds to 12346 and becomes 123.46. With a step of
                 // "100.0" the same value becomes 100. MidpointRounding.AwayFromZero rounds a value
                 // like 12.5 up to 13 and -12.5 down to -13, instead of using banker's rounding.
                 // The trailing space is required: the overload check below splits on it to
                 // separate the number from the unit text.
-                test = Convert.ToString(Convert.ToDouble(convert_culture_string(path)) * (long)Math.Round(conversion2 * (Convert.ToDouble(convert_culture_string(compression_Coeffs2[0])) + Convert.ToDouble(convert_culture_string(compression_Coeffs2[1])) * real + Convert.ToDouble(convert_culture_string(compression_Coeffs2[2])) * Math.Pow(real, 2) + Convert.ToDouble(convert_culture_string(compression_Coeffs2[3])) * Math.Pow(real, 3) + Convert.ToDouble(convert_culture_string(compression_Coeffs2[4])) * Math.Pow(real, 4) + Convert.ToDouble(convert_culture_string(compression_Coeffs2[5])) * Math.Pow(real, 5)) / Convert.ToDouble(convert_culture_string(path)), MidpointRounding.AwayFromZero))+" ";
-                textBox_meterReadingEngingeeringUnits2.Text = test + comboBox_forceUnits2.Text;
-                int tempmax;
+                force = Convert.ToString(Convert.ToDouble(convert_culture_string(precision_step)) * (long)Math.Round(conversion2 * (Convert.ToDouble(convert_culture_string(compression_Coeffs2[0])) + Convert.ToDouble(convert_culture_string(compression_Coeffs2[1])) * real + Convert.ToDouble(convert_culture_string(compression_Coeffs2[2])) * Math.Pow(real, 2) + Convert.ToDouble(convert_culture_string(compression_Coeffs2[3])) * Math.Pow(real, 3) + Convert.ToDouble(convert_culture_string(compression_Coeffs2[4])) * Math.Pow(real, 4) + Convert.ToDouble(convert_culture_string(compression_Coeffs2[5])) * Math.Pow(real, 5)) / Convert.ToDouble(convert_culture_string(precision_step)), MidpointRounding.AwayFromZero))+" ";
+                textBox_meterReadingEngingeeringUnits2.Text = force + comboBox_forceUnits2.Text;
+                int max_capacity;
                 
                 // The overload limit in textBox_maxCapacity must be an integer. If it does not parse, the
                 // colours and the warning label are left as they were from the previous tick.
-                if (int.TryParse(textBox_maxCapacity.Text, out tempmax))
+                if (int.TryParse(textBox_maxCapacity.Text, out max_capacity))
                 {
-                    direc_serial = new char[1];
-                    direc_serial[0] = ' ';
+                    separator = new char[1];
+                    separator[0] = ' ';
                     // The displayed value is the number, a space, and then the unit, so token 0 is
                     // the force that gets compared. A value exactly equal to the limit is not
                     // treated as an overload.
-                    if (Convert.ToDouble(textBox_meterReadingEngingeeringUnits2.Text.Split(direc_serial)[0]) > Convert.ToDouble(tempmax))
+                    if (Convert.ToDouble(textBox_meterReadingEngingeeringUnits2.Text.Split(separator)[0]) > max_capacity)
                     {
                         textBox_meterReadingEngingeeringUnits2.BackColor = Color.Red;
                         label_unitUnderTest.ForeColor = Color.Red;
@@ -773,18 +767,18 @@ namespace SolreFen
             }
                 else 
                 {
-                string test2;
+                string force;
                 // This is the same polynomial and rounding as the compression branch, but it uses
                 // the tension coefficients. It is taken for every force mode other than index 0.
-                test2 = Convert.ToString(Convert.ToDouble(convert_culture_string(path)) * (long)Math.Round(conversion2 * (Convert.ToDouble(convert_culture_string(tension_Coeffs2[0])) + Convert.ToDouble(convert_culture_string(tension_Coeffs2[1])) * real + Convert.ToDouble(convert_culture_string(tension_Coeffs2[2])) * Math.Pow(real, 2) + Convert.ToDouble(convert_culture_string(tension_Coeffs2[3])) * Math.Pow(real, 3) + Convert.ToDouble(convert_culture_string(tension_Coeffs2[4])) * Math.Pow(real, 4) + Convert.ToDouble(convert_culture_string(tension_Coeffs2[5])) * Math.Pow(real, 5)) / Convert.ToDouble(convert_culture_string(path)), MidpointRounding.AwayFromZero))+" ";
-                textBox_meterReadingEngingeeringUnits2.Text = test2 + comboBox_forceUnits2.Text;
-                int tempmax;
+                force = Convert.ToString(Convert.ToDouble(convert_culture_string(precision_step)) * (long)Math.Round(conversion2 * (Convert.ToDouble(convert_culture_string(tension_Coeffs2[0])) + Convert.ToDouble(convert_culture_string(tension_Coeffs2[1])) * real + Convert.ToDouble(convert_culture_string(tension_Coeffs2[2])) * Math.Pow(real, 2) + Convert.ToDouble(convert_culture_string(tension_Coeffs2[3])) * Math.Pow(real, 3) + Convert.ToDouble(convert_culture_string(tension_Coeffs2[4])) * Math.Pow(real, 4) + Convert.ToDouble(convert_culture_string(tension_Coeffs2[5])) * Math.Pow(real, 5)) / Convert.ToDouble(convert_culture_string(precision_step)), MidpointRounding.AwayFromZero))+" ";
+                textBox_meterReadingEngingeeringUnits2.Text = force + comboBox_forceUnits2.Text;
+                int max_capacity;
 
-                if (int.TryParse(textBox_maxCapacity.Text, out tempmax))
+                if (int.TryParse(textBox_maxCapacity.Text, out max_capacity))
                 {
-                    direc_serial = new char[1];
-                    direc_serial[0] = ' ';
-                    if (Convert.ToDouble(textBox_meterReadingEngingeeringUnits2.Text.Split(direc_serial)[0]) > Convert.ToDouble(tempmax))
+                    separator = new char[1];
+                    separator[0] = ' ';
+                    if (Convert.ToDouble(textBox_meterReadingEngingeeringUnits2.Text.Split(separator)[0]) > max_capacity)
                     {
                         textBox_meterReadingEngingeeringUnits2.BackColor = Color.Red;
                         label_unitUnderTest.ForeColor = Color.Red;
@@ -804,18 +798,8 @@ namespace SolreFen
         private void enable_Tare_click(Object sender, EventArgs e)
         {
             char[] serialtare = null;
-            string port;
-            string port_write, port_write1;
-            char[] serialtarenumber;
-            string tare_string, tare_string1;
-            string count = null;
-            serialtare = null;
-            port = null;
-            port_write = null;
-            tare_string = null;
-            tare_string1 = null;
-            serialtarenumber = null;
-            port_write1 = null;
+            string raw_value;
+            string tare_command;
             
                 // If the port was closed, it is opened just for the tare and closed again
                 // afterwards, so the port's open state is the same before and after a click.
@@ -847,7 +831,7 @@ namespace SolreFen
                             // For the M4215, the reply is read off the port so that it is not mistaken
                             // for a reading later. The value itself is not used.
                             serialPort.Write("@001R1000000\r");
-                            count = serialPort.ReadLine();
+                            serialPort.ReadLine();
 
                         }
                         else if (comboBox_meterSelect.Text == "DSC")
@@ -863,19 +847,17 @@ namespace SolreFen
                             // answer before Read, which returns only what has already arrived.
                             serialPort.Read(serialtare, 0, 9);
 
-                            port = new string(serialtare);
+                            raw_value = new string(serialtare);
 
-                            tare_string = "!001:SZ=" + port + "\r";
+                            tare_command = "!001:SZ=" + raw_value + "\r";
 
-                            serialPort.Write(tare_string);
+                            serialPort.Write(tare_command);
 
                             Thread.Sleep(40);
 
                             // This reads the acknowledgement to the SZ command before the port is
                             // closed. The text is not inspected.
                             serialPort.Read(serialtare, 0, 9);
-
-                            port = new string(serialtare);
                         }
                     }
                     finally
@@ -900,7 +882,7 @@ namespace SolreFen
                     {
                         
                         serialPort.Write("@001R1000000\r");
-                        port_write1 = serialPort.ReadLine();
+                        serialPort.ReadLine();
 
                     }
                     else if (comboBox_meterSelect.Text == "DSC")
@@ -910,25 +892,25 @@ namespace SolreFen
                         // 9-character raw value.
                         serialPort.DiscardOutBuffer();
                         serialPort.DiscardInBuffer();
-                        Array.Resize(ref serialtarenumber, 9);
+                        Array.Resize(ref serialtare, 9);
                         //Lets spell this out for someone who's unfamiliar with the DSC serial command structure for reading raw values.
                         serialPort.Write("!001:SRAW?\r");
 
                         //Just in case the port didnt close silently last time
                         Thread.Sleep(40);
-                        serialPort.Read(serialtarenumber, 0, 9);
+                        serialPort.Read(serialtare, 0, 9);
 
-                        tare_string1 = new string(serialtarenumber);
+                        raw_value = new string(serialtare);
 
-                        port_write = "!001:SZ=" + tare_string1 + "\r";
+                        tare_command = "!001:SZ=" + raw_value + "\r";
 
-                        serialPort.Write(port_write);
+                        serialPort.Write(tare_command);
 
                         Thread.Sleep(40);
 
                         // The acknowledgement is read here too, so the next reading does not take it
                         // for the raw value.
-                        serialPort.Read(serialtarenumber, 0, 9);
+                        serialPort.Read(serialtare, 0, 9);
                     }
                 }
             
@@ -938,18 +920,8 @@ namespace SolreFen
         {
             
             char[] serialtare = null;
-            string port;
-            string port_write, port_write1;
-            char[] serialtarenumber;
-            string tare_string, tare_string1;
-            string count = null;
-            serialtare = null;
-            port = null;
-            port_write = null;
-            tare_string = null;
-            tare_string1 = null;
-            serialtarenumber = null;
-            port_write1 = null;
+            string raw_value;
+            string tare_command;
             
 
             // This follows the same open-tare-close rule as the first meter, but for serialPort2
@@ -975,7 +947,7 @@ namespace SolreFen
                     {
                     
                         serialPort2.Write("@001R1000000\r");
-                        count = serialPort2.ReadLine();
+                        serialPort2.ReadLine();
 
                     }
                     else if (comboBox_meterSelect2.Text == "DSC")
@@ -988,17 +960,15 @@ namespace SolreFen
                         Thread.Sleep(40);
                         serialPort2.Read(serialtare, 0, 9);
 
-                        port = new string(serialtare);
+                        raw_value = new string(serialtare);
 
-                        tare_string = "!001:SZ=" + port + "\r";
+                        tare_command = "!001:SZ=" + raw_value + "\r";
 
-                        serialPort2.Write(tare_string);
+                        serialPort2.Write(tare_command);
 
                         Thread.Sleep(40);
 
                         serialPort2.Read(serialtare, 0, 9);
-
-                        port = new string(serialtare);
                     }
                 }
                 finally
@@ -1023,7 +993,7 @@ namespace SolreFen
                 {
                     
                     serialPort2.Write("@001R1000000\r");
-                    port_write1 = serialPort2.ReadLine();
+                    serialPort2.ReadLine();
 
                 }
                 else if (comboBox_meterSelect2.Text == "DSC")
@@ -1032,33 +1002,31 @@ namespace SolreFen
                     // value is requested.
                     serialPort2.DiscardOutBuffer();
                     serialPort2.DiscardInBuffer();
-                    Array.Resize(ref serialtarenumber, 9);
+                    Array.Resize(ref serialtare, 9);
                     //Lets spell this out for someone who's unfamiliar with the DSC serial command structure for reading raw values.
                     serialPort2.Write("!001:SRAW?\r");
 
                     //Just in case the port didnt close silently last time
                     Thread.Sleep(40);
-                    serialPort2.Read(serialtarenumber, 0, 9);
+                    serialPort2.Read(serialtare, 0, 9);
 
-                    tare_string1 = new string(serialtarenumber);
+                    raw_value = new string(serialtare);
 
-                    port_write = "!001:SZ=" + tare_string1 + "\r";
+                    tare_command = "!001:SZ=" + raw_value + "\r";
 
-                    serialPort2.Write(port_write);
+                    serialPort2.Write(tare_command);
 
                     Thread.Sleep(40);
 
                     // The acknowledgement is read here too, so the next reading does not take it
                     // for the raw value.
-                    serialPort2.Read(serialtarenumber, 0, 9);
+                    serialPort2.Read(serialtare, 0, 9);
                 }
             }
         }
 
         private void enable_read_Click(Object sender, EventArgs e)
         {
-            Exception port_exception = null;
-
             try
             {
                 stopWatch = new Stopwatch();
@@ -1104,16 +1072,14 @@ namespace SolreFen
             }
             catch (Exception ex)
             {
-                port_exception = ex;
       
-                MessageBox.Show(port_exception.Message, "Port Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, "Port Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
             }
         }
 
         private void enable_read_Click2(Object sender, EventArgs e)
         {
-            Exception port_exception = null;
             try
             {
                 serialPort2.BaudRate = Convert.ToInt32(comboBox_baudRate2.Text);
@@ -1137,9 +1103,8 @@ namespace SolreFen
             }
             catch (Exception ex)
             {
-                port_exception = ex;
 
-                MessageBox.Show(port_exception.Message, "Port Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, "Port Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -1186,9 +1151,7 @@ namespace SolreFen
         
         private void trackBar_refreshSpeed_Scroll(Object sender, EventArgs e)
         {
-            int refreshRate;
-            refreshRate = trackBar_refreshSpeed.Value;
-            toolTips.SetToolTip(this.trackBar_refreshSpeed, refreshRate.ToString());
+            toolTips.SetToolTip(this.trackBar_refreshSpeed, trackBar_refreshSpeed.Value.ToString());
             timer_readSerial.Interval = trackBar_refreshSpeed.Value;
             // The second timer runs 50 ms slower than the first. Each tick blocks the UI thread
             // while it waits for a serial reply, so the gap spaces the two meters' reads apart.
@@ -1300,7 +1263,6 @@ namespace SolreFen
         private void button_portFree_Click(Object sender, EventArgs e)
         {
             
-            Exception port_exception = null;
             SerialPort sp = null;
 
             try
@@ -1323,8 +1285,7 @@ namespace SolreFen
             }
             catch (Exception ex)
             {
-                port_exception = ex;
-                MessageBox.Show(port_exception.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
         }
